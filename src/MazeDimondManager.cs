@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// Pickup attached to each diamond; whichever ball touches it first gets the point, and the diamond
+/// removes itself so it counts once.
+/// </summary>
+public class MazeDimondManager : MonoBehaviour 
+{
+
+	public GameObject CoinParticle;
+	MazeScoreboardManager MSBM;
+	MazeHoleManager MHM;
+	public GameObject DiamondSound;
+	void Start () 
+	{
+		MSBM = FindObjectOfType<MazeScoreboardManager>();
+		MHM = FindObjectOfType<MazeHoleManager>();
+	}
+
+	void OnTriggerEnter(Collider other)
+	{
+		if(other.gameObject.tag == "MazePlayer")
+		{
+			GameObject Coin = (GameObject)Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
+			Destroy(Coin, 1f);
+			// Destroy takes effect at the end of the frame, so the counters below still run for
+			// this trigger.
+			Destroy(transform.gameObject);
+			MSBM.playerDimondValue++;
+			// Counts diamonds taken by either ball; MazeHoleManager compares this against the
+			// level's quota to open the hole.
+			MHM.TotalLevelDiamond++;
+			GameObject DiamondSoundObject = (GameObject)Instantiate(DiamondSound, transform.position, transform.rotation);
+			Destroy(DiamondSoundObject, 1f);
+		}
+		if(other.gameObject.tag == "MazeComputer")
+		{
+			GameObject Coin = (GameObject)Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
+			Destroy(Coin, 1f);
+			Destroy(transform.gameObject);
+			MSBM.computerDimondValue++;
+			MHM.TotalLevelDiamond++;
+			GameObject DiamondSoundObject = (GameObject)Instantiate(DiamondSound, transform.position, transform.rotation);
+			Destroy(DiamondSoundObject, 1f);
+		}
+	}
+}
