@@ -3,11 +3,8 @@ using GooglePlayGames.BasicApi;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SocialPlatforms;
-using UnityEngine.SocialPlatforms.GameCenter;
-using UnityEngine.SocialPlatforms.Impl;
 
 using UnityEngine.SceneManagement;
-using UnityEngine.Purchasing;
 
 public class MainMenuManager : MonoBehaviour
 {

@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+/// <summary>
+/// Shows Unity Ads videos for the game's managers. ShowAd plays an interstitial video; ShowRewardedAd
+/// plays a rewarded video and sets AddFinished once the player has watched it to the end, which the
+/// caller reads and clears.
+/// </summary>
+public class UnityAdsExample
+{
+    public bool AddFinished;
+
+    public void ShowAd()
+    {
+        Advertisement.Show("video", new ShowOptions());
+    }
+
+    public void ShowRewardedAd()
+    {
+        ShowOptions options = new ShowOptions();
+        options.resultCallback = HandleShowResult;
+        Advertisement.Show("rewardedVideo", options);
+    }
+
+    void HandleShowResult(ShowResult result)
+    {
+        if (result == ShowResult.Finished)
+        {
+            AddFinished = true;
+        }
+    }
+}
