@@ -35,12 +35,12 @@ namespace Host
             return true;
         }
 
-        /// <summary>A new object, optionally under a parent, tagged, placed, inactive, with components.</summary>
+        /// <summary>A new object, optionally under a parent (at its origin unless placed), tagged, placed at a world position, inactive, with components.</summary>
         public static GameObject Make(string name, GameObject parent = null, string tag = null, Vector3? at = null, bool active = true, params Type[] components)
         {
             GameObject go = new GameObject(name);
             if (tag != null) go.tag = tag;
-            if (parent != null) go.transform.parent = parent.transform;
+            if (parent != null) { go.transform.parent = parent.transform; go.transform.localPosition = Vector3.zero; }
             if (at.HasValue) go.transform.position = at.Value;
             go.SetActive(active);
             foreach (Type type in components) Add(go, type);
