@@ -46,7 +46,12 @@ namespace UnityEngine
         public static void Send(Component c, string message, params object[] args)
         {
             MethodInfo method = Method(c.GetType(), message, args.Length);
-            if (method != null) method.Invoke(c, args);
+            // As in Unity, a script's exception is logged and the frame goes on.
+            try { method?.Invoke(c, args); }
+            catch (TargetInvocationException e)
+            {
+                Debug.Log(e.InnerException.GetType().Name + " in " + c.GetType().Name + "." + message + ": " + e.InnerException.Message);
+            }
         }
 
         internal static MethodInfo Method(Type type, string message, int argCount)
@@ -140,7 +145,14 @@ namespace UnityEngine
 
         static void Advance(Coroutine co)
         {
-            if (!co.routine.MoveNext())
+            bool more;
+            try { more = co.routine.MoveNext(); }
+            catch (Exception e)
+            {
+                Debug.Log(e.GetType().Name + " in a coroutine of " + co.owner.GetType().Name + ": " + e.Message);
+                more = false;
+            }
+            if (!more)
             {
                 co.done = true;
                 return;
