@@ -78,6 +78,8 @@ public class MazeGameManager : MonoBehaviour
 			MSBM.playerCoinValue = 0;
 			MSBM.computerDimondValue = 0;
 			MSBM.playerDimondValue = 0;
+			MSBM.computerYellowBallValue = 0;
+			MSBM.playerYellowBallValue = 0;
 			MSBM.computerTimeValue = 0;
 			MSBM.playerTimeValue = 0;
 			MSBM.computerWinCounter = 0;

@@ -185,13 +185,18 @@ namespace UnityEngine
 
         static void EndOfFrame()
         {
+            DueDestroys();
+            LoadPendingScene();
+        }
+
+        static void DueDestroys()
+        {
             foreach (var entry in destroys.ToList())
             {
                 if (entry.at > Time.time + 1e-4f) continue;
                 destroys.Remove(entry);
                 DestroyNow(entry.target);
             }
-            LoadPendingScene();
         }
 
         /// <summary>Unity's scene load: all but the objects kept by DontDestroyOnLoad go, then the new scene is built.</summary>
@@ -210,6 +215,8 @@ namespace UnityEngine
                 try { built = SceneBuilder(scene); }
                 finally { FinishBuilding(); }
                 if (!built) Debug.Log("Scene \"" + scene + "\" has no builder in this host yet");
+                // What the new scene's Awake destroyed goes before its first frame.
+                DueDestroys();
             }
         }
 
