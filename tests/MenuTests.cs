@@ -11,7 +11,7 @@ namespace Tests
         const string ToMenu = "wait 2.1; ";
 
         static int Count(string output, string name) =>
-            output.Split('\n').Count(l => l.TrimStart().StartsWith(name + " "));
+            output.Split('\n').Count(l => l.TrimStart().StartsWith(name + " ") && !l.EndsWith("active"));
 
         [Fact]
         public void MusicSurvivesSceneLoadsAsOneCopyAndSoundsFollowTheirSliders()
@@ -32,7 +32,7 @@ namespace Tests
         public void FirstMenuVisitIsStagedAndALaterOneShowsAllAtOnce()
         {
             string output = HostRun.Run(ToMenu + "wait 0.5; show Play; wait 0.6; show Play; show BallAnim; wait 1; show BallAnim; " +
-                "press MainMenuManager.PLAY; press SelectGameModeManager.ROLLING; wait 0.1; press RollingLevelManager.BACK; show Play; show BallAnim");
+                "press MainMenuManager.PLAY; press SelectGameModeManager.ROLLING; wait 0.1; press RollingLevelManager.BACK; wait 0.1; show Play; show BallAnim; show MenuAnimation");
             string[] play = output.Split('\n').Where(l => l.StartsWith("Play ")).ToArray();
             string[] ball = output.Split('\n').Where(l => l.StartsWith("BallAnim ")).ToArray();
             Assert.EndsWith("inactive", play[0]);
@@ -40,7 +40,8 @@ namespace Tests
             Assert.EndsWith("inactive", ball[0]);
             Assert.Contains("clip=BallAnim active", ball[1]);
             Assert.EndsWith(" active", play[2]);
-            Assert.Contains("clip=BallAnim active", ball[2]);
+            Assert.EndsWith(" active", ball[2]);
+            Assert.Contains("MenuAnimation pos=(0.00, 0.00, 0.00) clip=BallAnim active", output);
         }
 
         [Fact]
