@@ -80,7 +80,7 @@ namespace Host
                 case "device":
                     SystemInfo.deviceType = (DeviceType)Enum.Parse(typeof(DeviceType), words[1]);
                     return;
-                case "show": Show(words.Length > 1 ? words[1] : null); return;
+                case "show": Show(words.Length > 1 ? string.Join(" ", words.Skip(1)) : null); return;
                 case "prefs":
                     foreach (string p in PlayerPrefs.Lines()) Console.WriteLine(p);
                     return;
@@ -114,7 +114,8 @@ namespace Host
                 else Console.WriteLine(Describe(go) + (go.activeInHierarchy ? " active" : " inactive"));
                 return;
             }
-            Console.WriteLine("scene " + Engine.ActiveScene + " t=" + Time.time.ToString("0.00") + " timeScale=" + Time.timeScale);
+            Console.WriteLine("scene " + Engine.ActiveScene + " t=" + Time.time.ToString("0.00") + " timeScale=" + Time.timeScale +
+                " fog=" + (RenderSettings.fog ? "on " + RenderSettings.fogColor : "off"));
             foreach (GameObject go in Engine.Objects.Where(g => g.transform.parent == null)) ShowTree(go, 0);
         }
 

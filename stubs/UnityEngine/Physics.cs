@@ -117,8 +117,9 @@ namespace UnityEngine
                     if (a.attachedRigidbody == null && b.attachedRigidbody == null) continue;
                     if (Overlap(a, b)) now.Add((a, b));
                 }
+            // A collider disabled by an earlier message of this step gets no more messages.
             foreach (var pair in now)
-                Notify(pair, touching.Contains(pair) ? "Stay" : "Enter");
+                if (pair.Item1.enabled && pair.Item2.enabled) Notify(pair, touching.Contains(pair) ? "Stay" : "Enter");
             foreach (var pair in touching.Where(p => !now.Contains(p)).ToList())
                 if (!pair.Item1.destroyed && !pair.Item2.destroyed) Notify(pair, "Exit");
             touching = now;
