@@ -2,10 +2,16 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using Host;
+using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
+    /// <summary>Tests that load scenes in this process share the engine's statics, so they run one at a time.</summary>
+    [CollectionDefinition("Engine", DisableParallelization = true)]
+    public class EngineCollection { }
+
     public static class HostRun
     {
         /// <summary>Runs the host with a fixed seed; prefs lines ("int KEY 3") seed the saved values.</summary>
@@ -35,6 +41,21 @@ namespace Tests
             if (prefsFile != null) File.Delete(prefsFile);
             Assert.True(error.Result.Length == 0, "host wrote to stderr: " + error.Result);
             return output;
+        }
+
+        /// <summary>
+        /// Loads a scene in this process with everything reset and runs its first frame, for rules
+        /// that no short player input reaches. Saved ints come as "KEY", value pairs.
+        /// </summary>
+        public static void Load(string scene, params object[] prefs)
+        {
+            Engine.Reset(1);
+            PlayerPrefs.DeleteAll();
+            for (int i = 0; i + 1 < prefs.Length; i += 2) PlayerPrefs.SetInt((string)prefs[i], (int)prefs[i + 1]);
+            Engine.SceneBuilder = Scenes.Build;
+            Engine.PendingScene = scene;
+            Engine.LoadPendingScene();
+            Engine.Frame();
         }
 
         /// <summary>The line that "show NAME" printed for that object.</summary>

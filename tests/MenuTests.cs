@@ -1,11 +1,11 @@
 using System.Linq;
-using Host;
 using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>Jobs 2 to 9: the main menu and the mode screen, then the rules they rest on.</summary>
+    [Collection("Engine")]
     public class MenuTests
     {
         const string ToMenu = "wait 2.1; ";
@@ -149,12 +149,7 @@ namespace Tests
         [Fact]
         public void OneFinishedVideoUnlocksOnlyTheLowestRequestedSurface()
         {
-            Engine.Reset(1);
-            PlayerPrefs.DeleteAll();
-            Engine.SceneBuilder = Scenes.Build;
-            Engine.PendingScene = "MainMenu";
-            Engine.LoadPendingScene();
-            Engine.Frame();
+            HostRun.Load("MainMenu");
             Object.FindObjectOfType<MainMenuManager>().BOARD();
             Engine.Frame();
             RollingBoardManager board = Object.FindObjectOfType<RollingBoardManager>();

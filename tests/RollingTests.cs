@@ -1,291 +1,334 @@
-using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Jobs 10 to 12: the Rolling level grid, the tilting board and its panels, then their rules.</summary>
+    /// <summary>Rolling mode, jobs 10 to 12: the level grid, the tilting board and its panels.</summary>
+    [Collection("Engine")]
     public class RollingTests
     {
-        const string ToGrid = "wait 2.1; press MainMenuManager.PLAY; press SelectGameModeManager.ROLLING; wait 0.1; ";
-        const string Tap = "press RollingGamePlayManager.TAP_TO_PLAY; ";
-        static string Play(int level) => ToGrid + "click Level_" + level + "; wait 0.1; ";
+        const string Grid = "wait 2.1; press MainMenuManager.PLAY; press SelectGameModeManager.ROLLING; wait 0.05";
+        const string Tap = "press RollingGamePlayManager.TAP_TO_PLAY";
+        static string Level(int n) => Grid + "; click Level_" + n + "; wait 0.05";
 
-        // Seed 1, level 1 (red ball at (-3.89, 0), white at (2.72, 4)), from the tap on: each move tilts
-        // the phone one way and back, so the balls come to rest where the wandering hole will be.
-        const string RedIntoTheHole = "wait 0.5; tilt 0.18 -0.03; wait 0.75; tilt -0.18 0.03; wait 0.75; tilt 0 0; wait 0.2; ";
-        const string ThreeRedsWhiteRed = RedIntoTheHole + "wait 0.5; tilt 0.01 -0.15; wait 1; tilt -0.01 0.15; wait 1; tilt 0 0; " +
-            "wait 0.7; tilt 0 -0.22; wait 1; tilt 0 0.22; wait 1; tilt 0 0; wait 0.7; tilt -0.13 0.23; wait 1.25; tilt 0.13 -0.23; wait 1.25; tilt 0 0; " +
-            "wait 0.7; tilt 0.15 -0.65; wait 0.75; tilt -0.15 0.65; wait 0.75; tilt 0 0; wait 0.2; ";
+        // Tilts planned for level 1 on these seeds (balls and holes are placed by the seed).
+        const string WhiteThenRed = "tilt -0.02 0.1"; // seed 9: the white ball sinks after 3 s, the red one after 3.6 s
+        const string RedFirstOnce = "tilt -0.15 0.13; wait 1; tilt 0.11 0.03; wait 1"; // seed 12: red, then white and red
+        const string RedFirstOnceThenWin = "tilt -0.03 -0.35; wait 1; tilt 0.07 0.01; wait 1; tilt -0.20 0.50; wait 1; tilt -0.05 -0.16; wait 1";
+        const string RedFirstThriceThenWin = "tilt -0.07 -0.19; wait 1; tilt 0.17 0.36; wait 1; tilt 0.01 0.02; wait 2; " + // seed 21
+            "tilt -0.16 -0.41; wait 1; tilt 0.09 0.02; wait 1; tilt -0.02 -0.02; wait 1; tilt 0.28 0.38; wait 1; " +
+            "tilt -0.25 -0.20; wait 1; tilt -0.07 0.08; wait 1; tilt 0.10 0.33; wait 1; tilt 0.11 -0.03; wait 1";
 
-        static string[] Lines(string output, string name) =>
-            output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith(name + " ")).ToArray();
+        /// <summary>Every line printed for that object name, in order.</summary>
+        static List<string> Lines(string output, string name) =>
+            output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith(name + " ")).ToList();
 
-        static string Line(string output, string name) => Lines(output, name).FirstOrDefault() ?? "";
+        /// <summary>"active" or "inactive" from each "show NAME" line of that object, in order.</summary>
+        static string[] States(string output, string name) => output.Split('\n')
+            .Where(l => l.StartsWith(name + " ") && l.EndsWith("active")).Select(l => l.Split(' ').Last()).ToArray();
 
-        /// <summary>The screens printed by "show", in order.</summary>
-        static string[] Screens(string output) => output.Split("\nscene ").Skip(1).ToArray();
+        static string Prefs(string output, string key) =>
+            output.Split('\n').Select(l => l.Trim()).LastOrDefault(l => l.Split(' ').ElementAtOrDefault(1) == key) ?? "";
 
-        static (float x, float z) Pos(string line)
+        /// <summary>(x, z) of each ball on the n-th full screen shown.</summary>
+        static List<(float x, float z)> Balls(string output, int screen)
         {
-            string[] p = line.Substring(line.IndexOf("pos=(") + 5).Split(')')[0].Split(", ");
-            return (float.Parse(p[0], CultureInfo.InvariantCulture), float.Parse(p[2], CultureInfo.InvariantCulture));
+            string shown = output.Split("\nscene ")[screen + 1];
+            return Regex.Matches(shown, @"Player(Red|White)Ball\w*\(Clone\) \[\w+\] pos=\(([-\d.]+), [-\d.]+, ([-\d.]+)\)")
+                .Select(m => (float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture))).ToList();
         }
 
-        static string[] Balls(string screen) => screen.Split('\n').Select(l => l.Trim())
-            .Where(l => l.Contains("[PlayerRedBall]") || l.Contains("[PlayerWhiteBall]")).ToArray();
-
-        /// <summary>The level ball's line and its children's lines, from a full "show".</summary>
-        static string LevelBall(string screen, string name) =>
-            string.Join("\n", screen.Split('\n').SkipWhile(l => !l.TrimStart().StartsWith(name + " ")).Take(8));
-
-        /// <summary>The lit stars (Star_1..3) of a level ball.</summary>
-        static int Stars(string screen, string level) =>
-            LevelBall(screen, level).Split('\n').Count(l => l.TrimStart().StartsWith("Star_") && l.Contains("sprite=on"));
-
-        static string[] States(string output, string name) => Lines(output, name).Select(l => l.Split(' ').Last()).ToArray();
-
-        /// <summary>Every ball moved by (dx, dz), give or take 0.1.</summary>
-        static void Moved(string before, string after, float dx, float dz)
+        /// <summary>How many star sprites are on for that level ball on the last full screen shown.</summary>
+        static int Stars(string output, int level)
         {
-            string[] a = Balls(before), b = Balls(after);
-            Assert.Equal(a.Length, b.Length);
-            for (int i = 0; i < a.Length; i++)
+            List<string> lines = output.Split("\nscene ").Last().Split('\n').Select(l => l.Trim()).ToList();
+            int ball = lines.FindIndex(l => l.StartsWith("Level_" + level + " "));
+            Assert.True(ball >= 0, "no Level_" + level);
+            return lines.Skip(ball + 1).Take(7).Count(l => l.StartsWith("Star_") && l.Contains("sprite=on"));
+        }
+
+        // Job 10 -------------------------------------------------------------------------------
+
+        [Fact]
+        public void Job10_NewPlayerSeesOneLevelAndTappingALevelOpensIt()
+        {
+            string output = HostRun.Run(Grid + "; show; press RollingLevelManager.BACK");
+            Assert.Single(Regex.Matches(output, @"\n +Level_\d+ pos="));
+            Assert.Contains("Level_1 pos=(-2.00, 4.50, 0.00)", output);
+            Assert.Contains("Number pos=(-2.00, 4.50, 0.00) text=\"1\"", output);
+            Assert.Equal(0, Stars(output, 1));
+            Assert.EndsWith("[scene] load MainMenu", output.Split("[scene] load RollingSelectLevel")[1].Trim());
+
+            output = HostRun.Run(Grid + "; click Level_3; wait 0.05; prefs; show ActiveLevel", "int RollingLevel 2");
+            Assert.Contains("int RollingActiveLevel 3", output);
+            Assert.Contains("[scene] load RollingGamePlay", output);
+            Assert.Contains("ActiveLevel pos=(0.00, 0.00, 0.00) text=\"3\" active", output);
+            // The board's GoogleAdMobAds requests its banner and interstitial.
+            Assert.Contains("[admob] banner ca-app-pub-0000000000000000/0000000000 shown at Bottom", output);
+            Assert.Contains("[admob] interstitial ca-app-pub-0000000000000000/1111111111 loaded", output);
+        }
+
+        [Fact]
+        public void GridOpensOnThePageOfTheNewestLevelWithStarsAndPagesWithNextAndPrev()
+        {
+            string output = HostRun.Run(Grid + "; show; show NextButton; show PrevButton; " +
+                "press RollingLevelManager.PREV; show NextButton; show PrevButton; press RollingLevelManager.PREV; show NextButton; show PrevButton; " +
+                "press RollingLevelManager.NEXT; show Level_1", "int RollingLevel 45\nint StarValue41 1\nint StarValue42 3\nint StarValue43 4");
+            Assert.Equal(46, Regex.Matches(output, @"\n +Level_\d+ pos=").Count);
+            Assert.DoesNotContain("Level_47", output);
+            // Four a row, 1.5 apart, the grid raised two pages so levels 41 to 46 are the top rows.
+            Assert.Contains("RollingLevelManagerPos pos=(0.00, 15.00, 0.00)", output);
+            Assert.Contains("Level_41 pos=(-2.00, 4.50, 0.00)", output);
+            Assert.Contains("Level_44 pos=(2.00, 4.50, 0.00)", output);
+            Assert.Contains("Level_46 pos=(-0.66, 3.00, 0.00)", output);
+            Assert.Contains("Number pos=(-0.66, 3.00, 0.00) text=\"46\"", output);
+            // StarValue (1 + red-ball penalties) 1 gives three stars, 2 or 3 two, more one, none none.
+            Assert.Equal(new[] { 3, 2, 1, 0 }, new[] { 41, 42, 43, 44 }.Select(level => Stars(output, level)));
+            // Last page: PREV only; middle page: both; first page: NEXT only.
+            Assert.Equal(new[] { "inactive", "active", "active" }, States(output, "NextButton"));
+            Assert.Equal(new[] { "active", "active", "inactive" }, States(output, "PrevButton"));
+            Assert.Contains("Level_1 pos=(-2.00, 12.00, 0.00) active", output);
+        }
+
+        [Fact]
+        public void DifficultyButtonsSaveTheModeAndCloseThePanel()
+        {
+            string output = HostRun.Run(Grid + "; press RollingLevelManager.EASY; show GameModePanel; prefs; press RollingLevelManager.MEDIUM; prefs; " +
+                "press RollingLevelManager.HARD; prefs; click Level_1; wait 0.05; show RollingHole_3; wait 1; show RollingHole_3");
+            Assert.Contains("GameModePanel pos=(0.00, 0.00, 0.00) inactive", output);
+            int easy = output.IndexOf("string RollingGameMode easy"), medium = output.IndexOf("string RollingGameMode medium");
+            Assert.True(easy >= 0 && medium > easy && output.IndexOf("string RollingGameMode hard") > medium);
+            // Hole 3 reads the mode: hard moves it 4 units a second.
+            List<string> hole = Lines(output, "RollingHole_3");
+            Assert.Contains("pos=(-2.98, 0.61, -4.80)", hole[0]);
+            Assert.Contains("pos=(-2.66, 0.71, -0.81)", hole[1]);
+        }
+
+        // Job 11 -------------------------------------------------------------------------------
+
+        [Fact]
+        public void Job11_WhiteThenRedCompletesTheLevelWithStarsOneByOne()
+        {
+            string output = HostRun.Run(Level(1) + "; show TimeTextSec; wait 1; show TimeTextSec; " + Tap + "; " + WhiteThenRed +
+                "; wait 3.3; show; wait 1.3; show LevelCompletedPanel; show StarFill_1; show StarFill_2; wait 1; show StarFill_2; show StarFill_3; " +
+                "wait 1; show StarFill_3; show YesButton; wait 1; show YesButton; show NoButton; show LC_RedBallText; show LC_NextLevelNo; prefs", seed: 9);
+            // The clock waits for TAP_TO_PLAY, then counts 10 s down at half speed.
+            Assert.Equal(new[] { "text=\"10\" active", "text=\"10\" active" }, Lines(output, "TimeTextSec").Take(2).Select(l => l.Split(") ")[1]));
+            string midway = output.Split("\nscene ")[1];
+            Assert.Contains("text=\"8\"", Lines(midway, "TimeTextSec")[0]);
+            Assert.Matches(@"PlayerWhiteBall_\d+\(Clone\) \[PlayerWhiteBall\] pos=\S+ \S+ \S+ clip=PlayerBall", midway);
+            Assert.DoesNotContain("clip", Lines(midway, "PlayerRedBall(Clone)")[0]);
+            Assert.Contains("WhiteBallSound(Clone)", midway);
+            Assert.Contains("Level Easy or Medium", output);
+            Assert.EndsWith(" active", Lines(output, "LevelCompletedPanel")[0]);
+            Assert.Equal(new[] { "active", "inactive", "active", "inactive", "active" },
+                States(output, "StarFill_1").Concat(States(output, "StarFill_2")).Concat(States(output, "StarFill_3")));
+            Assert.Equal(new[] { "inactive", "active" }, States(output, "YesButton"));
+            Assert.Contains("LC_RedBallText pos=(0.00, 0.00, 0.00) text=\"0\" active", output);
+            Assert.Contains("LC_NextLevelNo pos=(0.00, 0.00, 0.00) text=\"2\" active", output);
+            Assert.Contains("int RollingLevel 1", output);
+            Assert.Contains("int StarValue1 1", output);
+        }
+
+        [Fact]
+        public void TiltMovesEveryBallAtTheSavedBallSpeedAndKeysOnDesktop()
+        {
+            const string Move = "show; " + Tap + "; tilt 0.1 0; wait 1; show";
+            string slow = HostRun.Run(Level(1) + "; " + Move);
+            string fast = HostRun.Run(Level(1) + "; " + Move, "float BallSpeed 1\nint BallSpeedTest 1");
+            Assert.Contains("Speed = 1000", slow);
+            Assert.Contains("Speed = 2000", fast);
+            foreach ((string output, float distance) in new[] { (slow, 0.99f), (fast, 1.98f) })
             {
-                Assert.InRange(Pos(b[i]).x - Pos(a[i]).x, dx - 0.1f, dx + 0.1f);
-                Assert.InRange(Pos(b[i]).z - Pos(a[i]).z, dz - 0.1f, dz + 0.1f);
+                var before = Balls(output, 0);
+                var after = Balls(output, 1);
+                Assert.Equal(2, after.Count);
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Equal(distance, after[i].x - before[i].x, 2);
+                    Assert.Equal(before[i].z, after[i].z);
+                }
+            }
+
+            string keys = HostRun.Run(Level(1) + "; show; device Desktop; tilt 0.3 0.3; key Vertical -0.1; " + Tap + "; wait 1; show");
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Equal(Balls(keys, 0)[i].x, Balls(keys, 1)[i].x);
+                Assert.Equal(-1.03f, Balls(keys, 1)[i].z - Balls(keys, 0)[i].z, 2);
             }
         }
 
         [Fact]
-        public void GridShowsTheNewestPageWithStarsAndPagesThroughTwentyLevelsAtATime()
+        public void HolesWanderOnlyWhileTheLevelPlays()
         {
-            string fresh = HostRun.Run(ToGrid + "show");
-            Assert.Single(Lines(fresh, "Level_1"));
-            Assert.Empty(Lines(fresh, "Level_2"));
-            Assert.Contains("Level_1 pos=(-2.00, 4.50, 0.00)", fresh);
-            Assert.Contains("text=\"1\"", fresh);
-            Assert.Empty(Lines(fresh, "NextButton"));
-            Assert.Empty(Lines(fresh, "PrevButton"));
-
-            string output = HostRun.Run(ToGrid + "show; press RollingLevelManager.PREV; show; press RollingLevelManager.PREV; show; press RollingLevelManager.NEXT; show",
-                "int RollingLevel 45\nint StarValue1 1\nint StarValue2 3\nint StarValue45 4\n");
-            string[] screens = Screens(output);
-            Assert.Equal(46, screens[0].Split('\n').Count(l => l.TrimStart().StartsWith("Level_")));
-            Assert.DoesNotContain("Level_47", output);
-            // Four a row, the top row of the newest page (levels 41 to 60) at the top of the screen.
-            Assert.Contains("Level_41 pos=(-2.00, 4.50, 0.00)", screens[0]);
-            Assert.Contains("Level_44 pos=(2.00, 4.50, 0.00)", screens[0]);
-            Assert.Contains("Level_46 pos=(-0.66, 3.00, 0.00)", screens[0]);
-            Assert.Contains("text=\"46\"", screens[0]);
-            // Stars: StarValue 1 gives three, 2 or 3 gives two, more gives one, none gives none.
-            Assert.Equal(3, Stars(screens[0], "Level_1"));
-            Assert.Equal(2, Stars(screens[0], "Level_2"));
-            Assert.Contains("Star_3 pos=(-0.66, 19.50, 0.00) sprite=off", LevelBall(screens[0], "Level_2"));
-            Assert.Equal(1, Stars(screens[0], "Level_45"));
-            Assert.Equal(0, Stars(screens[0], "Level_46"));
-            // Pages: PREV where earlier pages remain, NEXT where later ones do.
-            Assert.Contains("  PrevButton ", screens[0]);
-            Assert.DoesNotContain("  NextButton ", screens[0]);
-            Assert.Contains("Level_21 pos=(-2.00, 4.50, 0.00)", screens[1]);
-            Assert.Contains("  PrevButton ", screens[1]);
-            Assert.Contains("  NextButtonShadow ", screens[1]);
-            Assert.Contains("Level_1 pos=(-2.00, 4.50, 0.00)", screens[2]);
-            Assert.DoesNotContain("  PrevButton ", screens[2]);
-            Assert.Contains("  NextButton ", screens[2]);
-            Assert.Contains("Level_21 pos=(-2.00, 4.50, 0.00)", screens[3]);
+            string output = HostRun.Run(Level(1) + "; show RollingHole_1; wait 1; show RollingHole_1; " + Tap + "; wait 1; show RollingHole_1");
+            List<string> hole = Lines(output, "RollingHole_1");
+            Assert.Equal(hole[0], hole[1]);
+            Assert.Contains("pos=(-0.67, 0.60, -2.00)", hole[1]);
+            Assert.Contains("pos=(-1.26, 0.67, -1.17)", hole[2]);
         }
 
         [Fact]
-        public void DifficultyButtonsSaveAndCloseBackGoesToTheMenuAndATapOpensThatLevel()
+        public void RedBallBeforeTheWhitesCostsAStarAndRespawns()
         {
-            string output = HostRun.Run(ToGrid + "show GameModePanel; press RollingLevelManager.MEDIUM; show GameModePanel; prefs; " +
-                "press RollingLevelManager.HARD; prefs; press RollingLevelManager.EASY; prefs; press RollingLevelManager.BACK; " +
-                "press MainMenuManager.PLAY; press SelectGameModeManager.ROLLING; wait 0.1; click Level_3; wait 0.1; prefs; show ActiveLevel",
-                "int RollingLevel 5\n");
-            Assert.Contains("GameModePanel pos=(0.00, 0.00, 0.00) active", output);
-            Assert.Contains("GameModePanel pos=(0.00, 0.00, 0.00) inactive", output);
-            string[] modes = Lines(output, "string RollingGameMode");
-            Assert.Equal(new[] { "string RollingGameMode medium", "string RollingGameMode hard", "string RollingGameMode easy" }, modes.Take(3));
-            string[] scenes = Lines(output, "[scene] load").Skip(3).ToArray();
-            Assert.Equal(new[] { "[scene] load MainMenu", "[scene] load SelectGameMode", "[scene] load RollingSelectLevel", "[scene] load RollingGamePlay" }, scenes);
-            Assert.Contains("int RollingActiveLevel 3", output);
-            Assert.Contains("ActiveLevel pos=(0.00, 0.00, 0.00) text=\"3\" active", output);
-        }
-
-        [Fact]
-        public void LevelOneRollsTheWhiteBallThenTheRedIntoTheWanderingHoleAndCompletesWithThreeStars()
-        {
-            string output = HostRun.Run(Play(1) + "show; " + Tap + "wait 1.5; show; " +
-                "tilt -0.13 -0.05; wait 1; show; wait 0.5; tilt 0.13 0.05; wait 1.5; tilt 0 0; wait 0.7; show; " +
-                "tilt 0.06 0.1; wait 1.5; tilt -0.06 -0.1; wait 1.5; tilt 0 0; wait 0.2; " +
-                "show StarFill_1; show StarFill_2; wait 1; show StarFill_2; show StarFill_3; wait 1; show StarFill_3; show YesButton; " +
-                "wait 1; show YesButton; show LC_NextLevelNo; prefs; press RollingGamePlayManager.YES; wait 0.1; prefs; show ActiveLevel");
-            string[] s = Screens(output);
-            Assert.Contains("[admob] banner ca-app-pub-0000000000000000/0000000000 shown at Bottom", output);
-            // Before the tap nothing runs; after it the clock (10 s at half speed) and the hole do.
-            Assert.Contains("TapToPlayPanel", s[0]);
-            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"10\"", s[0]);
-            Assert.DoesNotContain("TapToPlayPanel", s[1]);
-            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"9\"", s[1]);
-            Assert.NotEqual(Line(s[0], "RollingHole_1"), Line(s[1], "RollingHole_1"));
-            Moved(s[0], s[1], 0, 0);
-            // A tilt rolls every ball alike (BallSpeed 0.5: 20 units/s² per unit of tilt).
-            Moved(s[1], s[2], -0.13f * 20 / 2, -0.05f * 20 / 2);
-            // The white ball is swallowed: it plays its clip and stays until destroyed; the red rolls on.
-            Assert.Contains("clip=PlayerBall", Balls(s[3]).Single(l => l.Contains("[PlayerWhiteBall]")));
-            Assert.DoesNotContain("clip=PlayerBall", Balls(s[3]).Single(l => l.Contains("[PlayerRedBall]")));
+            string output = HostRun.Run(Level(1) + "; " + Tap + "; " + RedFirstOnce + "; show; prefs; " + RedFirstOnceThenWin +
+                "; wait 0.6; show StarFill_1; wait 1; show StarFill_2; wait 2; show StarFill_3; show YesButton; show LC_RedBallText; prefs", seed: 12);
+            string penalty = output.Split("\nscene ")[1];
+            Assert.Contains("RedBallText pos=(0.00, 0.00, 0.00) text=\"1\"", penalty);
+            List<string> reds = Lines(penalty, "PlayerRedBall(Clone)");
+            Assert.Equal(2, reds.Count);
+            Assert.Single(reds, l => l.Contains("clip=PlayerBall"));
+            Assert.Contains("int StarValue1 2", penalty);
+            // Completed after one penalty: two stars, then YES/NO.
             Assert.Contains("Level Easy or Medium", output);
-            // The completed panel fills its stars a second apart, then asks for the next level.
-            Assert.EndsWith(" active", Lines(output, "StarFill_1")[0]);
-            Assert.Equal(new[] { "inactive", "active" }, States(output, "StarFill_2"));
-            Assert.Equal(new[] { "inactive", "active" }, States(output, "StarFill_3"));
-            Assert.Equal(new[] { "inactive", "active" }, States(output, "YesButton"));
-            Assert.Contains("LC_NextLevelNo pos=(0.00, 0.00, 0.00) text=\"2\" active", output);
-            Assert.Contains("int RollingLevel 1\n", output);
-            Assert.Contains("int StarValue1 1\n", output);
-            // YES opens the next level.
-            Assert.Contains("int RollingActiveLevel 2\n", output);
-            Assert.EndsWith("[scene] load RollingGamePlay", Lines(output, "[scene]").Last());
-            Assert.Contains("ActiveLevel pos=(0.00, 0.00, 0.00) text=\"2\" active", output);
-        }
-
-        [Fact]
-        public void PauseStopsTheClockWithAnAdPlayResumesRetryReloadsBackAndMainMenuLeave()
-        {
-            string output = HostRun.Run(Play(1) + Tap + "wait 1; press RollingGamePlayManager.PAUSE; show; wait 2; show; " +
-                "press RollingGamePlayManager.PLAY; wait 1; show; press RollingGamePlayManager.RETRY; wait 0.1; show TapToPlayPanel; " +
-                "press RollingGamePlayManager.BACK; wait 0.1; click Level_1; wait 0.1; press RollingGamePlayManager.MAIN_MENU");
-            string[] s = Screens(output);
-            Assert.StartsWith("RollingGamePlay t=3.38", s[0]);
-            Assert.Contains("timeScale=0", s[0]);
-            Assert.Contains("  PauseSubPanel ", s[0]);
-            Assert.DoesNotContain("  PauseButton ", s[0]);
-            Assert.Contains("[ads] Unity Ads shows placement video", output);
-            Assert.Equal(s[0].Split('\n')[0], s[1].Split('\n')[0]);
-            Assert.Equal(Line(s[0], "TimeTextSec"), Line(s[1], "TimeTextSec"));
-            Moved(s[0], s[1], 0, 0);
-            Assert.StartsWith("RollingGamePlay t=4.40 timeScale=1", s[2]);
-            Assert.NotEqual(Line(s[1], "RollingHole_1"), Line(s[2], "RollingHole_1"));
-            Assert.DoesNotContain("  PauseSubPanel ", s[2]);
-            Assert.Contains("  PauseButton ", s[2]);
-            Assert.Contains("TapToPlayPanel pos=(0.00, 0.00, 0.00) active", output);
-            string[] scenes = Lines(output, "[scene] load").Skip(3).ToArray();
-            Assert.Equal(new[] { "[scene] load RollingGamePlay", "[scene] load RollingGamePlay", "[scene] load RollingSelectLevel",
-                "[scene] load RollingGamePlay", "[scene] load MainMenu" }, scenes);
-            // RETRY and BACK show a StartApp ad before they leave.
-            Assert.Equal(2, output.Split('\n').Count(l => l == "[startapp] show ad"));
-        }
-
-        [Fact]
-        public void TimeRunsOutOnTheFailedPanelAndContinueAfterTheRewardedVideoRestartsTheClock()
-        {
-            // Level 12: 12 s on the clock, counted at half speed.
-            string output = HostRun.Run(Play(12) + Tap + "wait 23.9; show LevelFailedPanel; wait 0.7; show; " +
-                "press RollingGamePlayManager.CONTINUE_GAME; show; wait 2; show TimeTextSec; wait 23; show LevelFailedPanel", "int RollingLevel 11\n");
-            string[] s = Screens(output);
-            Assert.Contains("LevelFailedPanel pos=(0.00, 0.00, 0.00) inactive", output);
-            Assert.Contains("  LevelFailedPanel ", s[0]);
-            Assert.Contains("LF_TimeTextMnt pos=(0.00, 0.00, 0.00) text=\"0\"", s[0]);
-            Assert.Contains("LF_TimeTextSec pos=(0.00, 0.00, 0.00) text=\"12\"", s[0]);
-            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"0\"", s[0]);
-            Assert.Contains("[ads] Unity Ads shows placement rewardedVideo", output);
-            Assert.DoesNotContain("  LevelFailedPanel ", s[1]);
-            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"12\"", s[1]);
-            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"11\" active", output);
-            Assert.EndsWith("LevelFailedPanel pos=(0.00, 0.00, 0.00) active", Lines(output, "LevelFailedPanel").Last());
-        }
-
-        [Fact]
-        public void ClockHasATenSecondFloorUpToLevelTenThenOneSecondPerLevel()
-        {
-            string ten = HostRun.Run(Play(10) + "show TimeTextSec; " + Tap + "wait 19.9; show LevelFailedPanel; wait 0.7; show LF_TimeTextSec", "int RollingLevel 9\n");
-            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"10\" active", ten);
-            Assert.Contains("LevelFailedPanel pos=(0.00, 0.00, 0.00) inactive", ten);
-            Assert.Contains("LF_TimeTextSec pos=(0.00, 0.00, 0.00) text=\"10\" active", ten);
-            string eleven = HostRun.Run(Play(11) + "show TimeTextSec", "int RollingLevel 10\n");
-            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"11\" active", eleven);
-        }
-
-        [Fact]
-        public void RedBallBeforeTheWhiteCostsAStarAndReplayingAnOldLevelUnlocksNothing()
-        {
-            string output = HostRun.Run(Play(1) + Tap + RedIntoTheHole + "show; prefs; " +
-                "wait 1; tilt -0.18 -0.02; wait 1.5; tilt 0.18 0.02; wait 1.5; tilt 0 0; wait 0.7; " +
-                "tilt 0.16 0.02; wait 2; tilt -0.16 -0.02; wait 1; show StarFill_1; show StarFill_2; wait 1; tilt 0 0; wait 0.2; " +
-                "show StarFill_2; show YesButton; wait 1; show YesButton; wait 2; show StarFill_3; show LC_RedBallText; prefs; " +
-                "press RollingGamePlayManager.NO; wait 0.1; show", "int RollingLevel 3\n");
-            string[] s = Screens(output);
-            // The red ball sinks first: the penalty shows, the saved stars drop, a new red ball rolls in.
-            Assert.Contains("RedBallText pos=(0.00, 0.00, 0.00) text=\"1\"", s[0]);
-            Assert.Equal(2, Balls(s[0]).Count(l => l.Contains("[PlayerRedBall]")));
-            Assert.Contains("int StarValue1 2\n", output);
+            Assert.Contains("StarFill_2 pos=(0.00, 0.00, 0.00) active", output);
+            Assert.Contains("StarFill_3 pos=(0.00, 0.00, 0.00) inactive", output);
+            Assert.Contains("YesButton pos=(0.00, 0.00, 0.00) active", output);
             Assert.Contains("LC_RedBallText pos=(0.00, 0.00, 0.00) text=\"1\" active", output);
-            // Two stars, a second apart; then YES and NO; the third star never comes.
-            Assert.EndsWith(" active", Line(output, "StarFill_1"));
-            Assert.Equal(new[] { "inactive", "active" }, States(output, "StarFill_2"));
-            Assert.Equal(new[] { "inactive", "active" }, States(output, "YesButton"));
-            Assert.EndsWith("inactive", Line(output, "StarFill_3"));
-            // Level 1 was not the newest, so RollingLevel stays 3.
-            Assert.DoesNotContain("Level Easy or Medium", output);
-            Assert.Equal(2, Lines(output, "int RollingLevel").Count(l => l == "int RollingLevel 3"));
-            Assert.DoesNotContain("int RollingLevel 1\n", output);
-            // NO shows a StartApp ad, then the grid, where level 1 now has two stars.
-            Assert.Contains("[startapp] show ad", output);
-            Assert.StartsWith("RollingSelectLevel", s[1]);
-            Assert.Equal(2, Stars(s[1], "Level_1"));
+            Assert.Equal("int StarValue1 2", Prefs(output, "StarValue1"));
         }
 
         [Fact]
-        public void ThreeRedBallPenaltiesLeaveOneStarAndTheNewestLevelUnlocksTheNext()
+        public void ThreePenaltiesLeaveOneStar()
         {
-            string output = HostRun.Run(Play(1) + Tap + ThreeRedsWhiteRed +
-                "show RedBallText; show StarFill_1; show YesButton; wait 1; show YesButton; wait 2; show StarFill_2; show LC_RedBallText; prefs");
-            Assert.Contains("RedBallText pos=(0.00, 0.00, 0.00) text=\"3\" active", output);
+            string output = HostRun.Run(Level(1) + "; " + Tap + "; " + RedFirstThriceThenWin +
+                "; wait 0.6; show StarFill_1; wait 1.5; show YesButton; wait 2; show StarFill_2; show StarFill_3; show LC_RedBallText; prefs", seed: 21);
             Assert.Contains("Level Easy or Medium", output);
+            Assert.Contains("StarFill_1 pos=(0.00, 0.00, 0.00) active", output);
+            Assert.Contains("YesButton pos=(0.00, 0.00, 0.00) active", output);
+            Assert.Contains("StarFill_2 pos=(0.00, 0.00, 0.00) inactive", output);
+            Assert.Contains("StarFill_3 pos=(0.00, 0.00, 0.00) inactive", output);
             Assert.Contains("LC_RedBallText pos=(0.00, 0.00, 0.00) text=\"3\" active", output);
-            Assert.EndsWith(" active", Line(output, "StarFill_1"));
-            Assert.Equal(new[] { "inactive", "active" }, States(output, "YesButton"));
-            Assert.EndsWith("inactive", Line(output, "StarFill_2"));
-            Assert.Contains("int StarValue1 4\n", output);
-            Assert.Contains("int RollingLevel 1\n", output);
+            Assert.Equal("int StarValue1 4", Prefs(output, "StarValue1"));
         }
 
         [Fact]
-        public void BallSpeedScalesTheTiltAndADesktopRollsByTheKeysInstead()
+        public void ReplayingAnOlderLevelUnlocksNothing()
         {
-            string output = HostRun.Run("wait 2.1; press MainMenuManager.SETTINGS; slide BallSpeed 1; press MainMenuManager.SETTINGS_BACK; " +
-                "press MainMenuManager.PLAY; press SelectGameModeManager.ROLLING; wait 0.1; click Level_1; wait 0.1; " + Tap +
-                "show; tilt 0 0.1; wait 1; tilt 0 -0.1; wait 1; tilt 0 0; show; " +
-                "device Desktop; tilt 0 0.1; key Vertical -0.1; wait 1; key Vertical 0.1; wait 1; key Vertical 0; show");
-            string[] s = Screens(output);
-            Assert.Contains("Speed = 2000", output);
-            // At BallSpeed 1 a tilt of 0.1 pushes 4 units/s², twice the 0.5 default: 4 units in 2 s.
-            Moved(s[0], s[1], 0, 4);
-            Moved(s[1], s[2], 0, -4);
+            string output = HostRun.Run(Level(1) + "; " + Tap + "; " + WhiteThenRed + "; wait 5; show LevelCompletedPanel; prefs", "int RollingLevel 3", seed: 9);
+            Assert.Contains("LevelCompletedPanel pos=(0.00, 0.00, 0.00) active", output);
+            Assert.DoesNotContain("Level Easy or Medium", output);
+            Assert.Contains("int RollingLevel 3", output);
         }
 
         [Fact]
-        public void LevelThirtyOpensTwoHolesLevelSixtyRollsTwoRedBallsOnTheSavedSurface()
+        public void TimeRunsOutIntoTheFailedPanelWithTheElapsedTime()
         {
-            string output = HostRun.Run(Play(30) + "show; wait 1; show RollingHole_3; press RollingGamePlayManager.MAIN_MENU; " +
-                "press MainMenuManager.PLAY; press SelectGameModeManager.ROLLING; wait 0.1; click Level_60; wait 0.1; show",
-                "int RollingLevel 60\nint SurMat 5\nstring RollingGameMode hard\n");
-            string[] s = Screens(output);
-            Assert.Contains("RollingHole_1 [RollingHole_1] pos=", s[0]);
-            Assert.Contains("sprite=on", Line(s[0], "RollingHole_2"));
-            Assert.Contains("sprite=off", Line(s[0], "RollingHole_3"));
-            Assert.Equal(30, Balls(s[0]).Count(l => l.Contains("[PlayerWhiteBall]")));
-            Assert.Single(Balls(s[0]), l => l.Contains("[PlayerRedBall]"));
-            foreach (string wall in new[] { "Up", "Down", "Left", "Right", "Surface" })
-                Assert.Contains("material=Surface_6", Line(s[0], wall));
-            // The hidden third hole still wanders, at the pace of the saved difficulty.
-            string[] hole3 = Lines(output, "RollingHole_3");
-            Assert.NotEqual(Pos(hole3[0]), Pos(hole3[1]));
-            Assert.Equal(60, Balls(s[1]).Count(l => l.Contains("[PlayerWhiteBall]")));
-            Assert.Equal(2, Balls(s[1]).Count(l => l.Contains("[PlayerRedBall]")));
-            Assert.Contains("sprite=on", Line(s[1], "RollingHole_2"));
+            string output = HostRun.Run(Level(1) + "; " + Tap + "; wait 19.9; show LevelFailedPanel; wait 0.7; show LevelFailedPanel; show LF_TimeTextMnt; show LF_TimeTextSec");
+            Assert.Equal(new[] { "inactive", "active" }, States(output, "LevelFailedPanel"));
+            Assert.Contains("LF_TimeTextMnt pos=(0.00, 0.00, 0.00) text=\"0\" active", output);
+            Assert.Contains("LF_TimeTextSec pos=(0.00, 0.00, 0.00) text=\"10\" active", output);
+            Assert.DoesNotContain("LevelCompletedPanel", output);
+        }
+
+        [Fact]
+        public void LevelsUpToTenGetTenSecondsAndLaterOnesTheirNumber()
+        {
+            const string Prefs = "int RollingLevel 10";
+            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"10\"", HostRun.Run(Level(9) + "; show TimeTextSec", Prefs));
+            string eleven = HostRun.Run(Level(11) + "; show TimeTextSec; " + Tap + "; wait 20.6; show LevelFailedPanel; wait 2; show LevelFailedPanel", Prefs);
+            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"11\"", eleven);
+            Assert.Equal(new[] { "inactive", "active" }, States(eleven, "LevelFailedPanel"));
+        }
+
+        [Fact]
+        public void SpawnsFollowTheLevelAndTheBoardTakesTheSavedSurface()
+        {
+            const string Prefs = "int RollingLevel 59\nint SurMat 7";
+            foreach ((int level, int reds, bool secondHole) in new[] { (25, 1, false), (30, 1, true), (50, 1, true), (51, 2, true), (60, 2, true) })
+            {
+                string output = HostRun.Run(Level(level) + "; show", Prefs);
+                Assert.Equal(reds, Lines(output, "PlayerRedBall(Clone)").Count);
+                Assert.Equal(level, Regex.Matches(output, @"PlayerWhiteBall_\d+\(Clone\)").Count);
+                Assert.Contains("RollingHole_1 [RollingHole_1] pos=(", output);
+                Assert.Contains("sprite=" + (secondHole ? "on" : "off"), Lines(output, "RollingHole_2")[0]);
+                Assert.Contains("sprite=off", Lines(output, "RollingHole_3")[0]);
+                foreach (string part in new[] { "Up", "Down", "Left", "Right", "Surface" })
+                    Assert.Contains("material=Surface_8", Lines(output, part)[0]);
+            }
+        }
+
+        // Job 12 -------------------------------------------------------------------------------
+
+        [Fact]
+        public void Job12_PauseStopsTheClockWithAnAdAndPlayResumes()
+        {
+            string output = HostRun.Run(Level(1) + "; " + Tap + "; wait 2; press RollingGamePlayManager.PAUSE; show RollingHole_1; wait 3; show; " +
+                "press RollingGamePlayManager.PLAY; wait 2; show");
+            Assert.Contains("[ads] Unity Ads shows placement video", output);
+            string paused = output.Split("\nscene ")[1];
+            Assert.Contains("timeScale=0", paused.Split('\n')[0]);
+            Assert.Contains("PauseSubPanel pos=(0.00, 0.00, 0.00)", paused);
+            Assert.DoesNotContain("PauseButton", paused);
+            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"9\"", paused);
+            Assert.Contains(Lines(output, "RollingHole_1")[0].Replace(" active", ""), paused);
+            string resumed = output.Split("\nscene ")[2];
+            Assert.Contains("timeScale=1", resumed);
+            Assert.Contains("PauseButton pos=", resumed);
+            Assert.DoesNotContain("PauseSubPanel", resumed);
+            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"8\"", resumed);
+        }
+
+        [Fact]
+        public void RetryReloadsTheLevelAndMainMenuLeavesThePause()
+        {
+            string output = HostRun.Run(Level(1) + "; " + Tap + "; wait 3; press RollingGamePlayManager.RETRY; wait 0.05; show TimeTextSec; show TapToPlayPanel; " +
+                "press RollingGamePlayManager.PAUSE; press RollingGamePlayManager.MAIN_MENU; wait 0.05; show");
+            Assert.Contains("[startapp] load ad\n[startapp] show ad\n[scene] load RollingGamePlay", output);
+            string retry = output.Split("[scene] load RollingGamePlay")[2];
+            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"10\" active", retry);
+            Assert.Contains("TapToPlayPanel pos=(0.00, 0.00, 0.00) active", retry);
+            Assert.Contains("[scene] load MainMenu", retry);
+            Assert.Contains("scene MainMenu", retry);
+            Assert.Contains("timeScale=1", retry.Split("scene MainMenu")[1]);
+        }
+
+        [Fact]
+        public void BackNoAndYesLeaveTheLevel()
+        {
+            string back = HostRun.Run(Level(1) + "; press RollingGamePlayManager.BACK");
+            Assert.EndsWith("[startapp] load ad\n[startapp] show ad\n[scene] load RollingSelectLevel", back.Trim());
+
+            string won = Level(1) + "; " + Tap + "; " + WhiteThenRed + "; wait 7.7; ";
+            string no = HostRun.Run(won + "press RollingGamePlayManager.NO; wait 0.05; show", seed: 9);
+            Assert.Contains("[startapp] load ad\n[startapp] show ad\n[scene] load RollingSelectLevel\nscene RollingSelectLevel", no);
+            Assert.Contains("Level_2 pos=(-0.66, 4.50, 0.00)", no);
+            Assert.Equal(3, Stars(no, 1));
+
+            string yes = HostRun.Run(won + "press RollingGamePlayManager.YES; wait 0.05; show ActiveLevel; prefs", seed: 9);
+            Assert.Contains("int RollingActiveLevel 2", yes);
+            Assert.Contains("ActiveLevel pos=(0.00, 0.00, 0.00) text=\"2\" active", yes);
+            Assert.Equal(2, Regex.Matches(yes, @"\[scene\] load RollingGamePlay").Count);
+        }
+
+        [Fact]
+        public void ContinueAfterTheRewardedVideoRestartsTheClockWithTheLevelNumber()
+        {
+            string output = HostRun.Run(Level(1) + "; " + Tap + "; wait 20.6; press RollingGamePlayManager.CONTINUE_GAME; show LevelFailedPanel; show TimeTextSec; " +
+                "wait 1.9; show LevelFailedPanel; wait 0.7; show LevelFailedPanel");
+            Assert.Contains("Continue Game\n[ads] Unity Ads shows placement rewardedVideo", output);
+            Assert.Equal(new[] { "inactive", "inactive", "active" }, States(output, "LevelFailedPanel"));
+            Assert.Contains("TimeTextSec pos=(0.00, 0.00, 0.00) text=\"1\" active", output);
+        }
+
+        [Fact]
+        public void AboveLevelFiftyTheLevelCompletesOnlyWithBothRedBallsSunk()
+        {
+            HostRun.Load("RollingGamePlay", "RollingActiveLevel", 51, "RollingLevel", 50);
+            var manager = UnityEngine.Object.FindObjectOfType<RollingGamePlayManager>();
+            var hole = UnityEngine.Object.FindObjectOfType<RollingHoleManager_1>();
+            hole.WhiteBallCounter = 51;
+            hole.RedBallCounter = 1;
+            UnityEngine.Engine.Frame();
+            Assert.False(manager.LevelCompleted);
+            Assert.Equal(50, UnityEngine.PlayerPrefs.GetInt("RollingLevel"));
+            hole.RedBallCounter = 2;
+            UnityEngine.Engine.Frame();
+            Assert.True(manager.LevelCompleted);
+            Assert.Equal(51, UnityEngine.PlayerPrefs.GetInt("RollingLevel"));
         }
     }
 }
