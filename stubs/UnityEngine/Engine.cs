@@ -207,7 +207,7 @@ namespace UnityEngine
                 string scene = PendingScene;
                 PendingScene = null;
                 foreach (GameObject go in Objects.ToList())
-                    if (go.transform.root.gameObject.keepOnLoad == false && go.transform.parent == null) DestroyNow(go);
+                    if (go.transform.parent == null && !go.keepOnLoad) DestroyNow(go);
                 destroys.RemoveAll(d => d.target.destroyed);
                 ActiveScene = scene;
                 Building = true;
@@ -268,7 +268,7 @@ namespace UnityEngine
             if (parent != null)
             {
                 parent.children.Add(t);
-                typeof(Transform).GetField("parentValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(t, parent);
+                t.parentValue = parent;
                 t.localPosition = source.transform.localPosition;
                 t.localRotation = source.transform.localRotation;
             }
