@@ -43,18 +43,12 @@ namespace Host
             if (parent != null) { go.transform.parent = parent.transform; go.transform.localPosition = Vector3.zero; }
             if (at.HasValue) go.transform.position = at.Value;
             go.SetActive(active);
-            foreach (Type type in components) Add(go, type);
+            foreach (Type type in components) go.AddComponent(type);
             return go;
         }
 
         public static GameObject Prefab(string name, string tag = null, params Type[] components) =>
             Make(name, prefabs, tag, null, true, components);
-
-        public static Component Add(GameObject go, Type type)
-        {
-            typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
-            return go.GetComponent(type);
-        }
 
         public static T Add<T>(this GameObject go) where T : Component, new() => go.AddComponent<T>();
 

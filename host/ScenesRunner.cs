@@ -136,8 +136,8 @@ namespace Host
                 GameObject h = Prefab(f.Name, "Enemy", typeof(MeshRenderer), typeof(BoxCollider));
                 if (anim != null)
                 {
-                    Add(h, typeof(Animation));
-                    Add(h, anim);
+                    h.AddComponent(typeof(Animation));
+                    h.AddComponent(anim);
                     h.Add<RunnerHuddleCollision>().Particle = particle;
                 }
                 else h.Add<RunnerMoveHuddle>().Particle = particle;

@@ -92,9 +92,11 @@ namespace UnityEngine
 
         public bool CompareTag(string t) => tag == t;
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
+
+        public Component AddComponent(Type componentType)
         {
-            T c = new T();
+            Component c = (Component)Activator.CreateInstance(componentType);
             Attach(c);
             return c;
         }
