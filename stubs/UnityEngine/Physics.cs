@@ -108,13 +108,14 @@ namespace UnityEngine
             }
             List<Collider> colliders = Engine.Objects.Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed).ToList();
+            var moving = colliders.Where(c => c.attachedRigidbody != null).ToHashSet();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider a = colliders[i], b = colliders[j];
                     if (a.gameObject == b.gameObject) continue;
-                    if (a.attachedRigidbody == null && b.attachedRigidbody == null) continue;
+                    if (!moving.Contains(a) && !moving.Contains(b)) continue;
                     if (Overlap(a, b)) now.Add((a, b));
                 }
             // A collider disabled by an earlier message of this step gets no more messages.
