@@ -64,9 +64,7 @@ public class MazeGameManager : MonoBehaviour
 	{
 		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
-		// The check does not match the seven level buttons (0 to 6) in MazeLevelManager, so the
-		// increment can reach 7 or 8.
-		if(MazeLevelManager.LevelNo < 8)
+		if(MazeLevelManager.LevelNo < 6)
 		{
             MazeLevelManager.LevelNo++;	
 			// IsPressed makes MazeLevelManager swap in the new level object on its next Update.

@@ -182,5 +182,7 @@ public class MazeScoreboardManager : MonoBehaviour
 		computerCoin.text = string.Empty + computerCoinValue;
 		playerDimond.text = string.Empty + playerDimondValue;
 		computerDimond.text = string.Empty + computerDimondValue;
+		playerTime.text = string.Empty + playerTimeValue;
+		computerTime.text = string.Empty + computerTimeValue;
 	}
 }

@@ -451,8 +451,6 @@ public class RollingGamePlayManager : MonoBehaviour
             Vector3 tempPos = new Vector3(Random.Range(-5.0f, 5.0f), 1.0f, Random.Range(-9, 11));
             BallPos.Add(tempPos);
 
-            // Indexes BallPos with i from 0, and BallPos keeps growing across calls, so a later
-            // call places its balls at the earliest stored positions.
             PlayerWhiteBallClone = (GameObject)Instantiate(PlayerWhiteBall[WhiteBall], BallPos[i], Quaternion.identity);
             PlayerWhiteBallClone.transform.parent = this.transform;
         }
@@ -469,7 +467,7 @@ public class RollingGamePlayManager : MonoBehaviour
             Vector3 tempPos = new Vector3(Random.Range(-5.0f, 5.0f), 1.0f, Random.Range(-9, 11));
             BallPos.Add(tempPos);
 
-            PlayerWhiteBallClone = (GameObject)Instantiate(PlayerWhiteBall[WhiteBall], BallPos[i], Quaternion.identity);
+            PlayerWhiteBallClone = (GameObject)Instantiate(PlayerWhiteBall[WhiteBall], tempPos, Quaternion.identity);
             PlayerWhiteBallClone.transform.parent = this.transform;
         }
     }

@@ -70,8 +70,7 @@ public class RunnerCreateHole : MonoBehaviour
         if (create_1 && RSM.SpeedManager > 0 && CreateNo == 1)
         {
             create_1 = false;
-            // This gives 1 to 5, while the branches below handle only 1 to 4.
-            int rnd = Random.Range(1, 6); //5パターン
+            int rnd = Random.Range(1, 5); //4パターン
             if (rnd == 1)
             {
                 // Each fixed layout puts the obstacle at z 90, with items just behind it at z 95.

@@ -103,6 +103,8 @@ namespace Tests
             Assert.DoesNotContain("NextLevel", screens[1]);
             Assert.DoesNotContain("CompBall_0", screens[1]);
             Scores(output, "0/0/0", "1/3/1");
+            // Both clocks count from PLAY until the board is written, 1 s after the computer sank.
+            Assert.Equal("7/7", Text(output, "PlayerTime") + "/" + Text(output, "ComputerTime"));
             Assert.DoesNotContain("LevelNo_1", output);
         }
 
@@ -145,6 +147,11 @@ namespace Tests
             // The computer's lone round on level 1: the player's counts from level 0 are gone.
             Scores(screens[1], "0/0/0", "1/13/3");
             Assert.Contains("Looser pos", screens[1]);
+            // Level 6 is the last: there NEXT_LEVEL leaves it in place.
+            string last = HostRun.Run(Enter + "press MazeLevelManager.Level_6; press MazeGameManager.NEXT_LEVEL; wait 0.1; " +
+                "press MazeGameManager.PLAY; press MazeGameModeManager.EASY; wait 0.1; show", "int LevelNo_6 1\n");
+            Assert.Contains("Level_6 pos", Screens(last)[0]);
+            Assert.Contains("CompBall_6 [MazeComputer]", Screens(last)[0]);
         }
 
         [Fact]

@@ -330,5 +330,19 @@ namespace Tests
             Assert.True(manager.LevelCompleted);
             Assert.Equal(51, UnityEngine.PlayerPrefs.GetInt("RollingLevel"));
         }
+
+        [Fact]
+        public void APenaltyAfterAWhiteBallSankPutsItsReplacementWhereNoBallStarted()
+        {
+            HostRun.Load("RollingGamePlay", "RollingActiveLevel", 2, "RollingLevel", 2);
+            var hole = UnityEngine.Object.FindObjectOfType<RollingHoleManager_1>();
+            var starts = UnityEngine.GameObject.FindGameObjectsWithTag("PlayerWhiteBall").Select(b => b.transform.position).ToList();
+            hole.WhiteBallCounter = 1;
+            hole.RedBallCounter = 1;
+            UnityEngine.Engine.Frame();
+            var balls = UnityEngine.GameObject.FindGameObjectsWithTag("PlayerWhiteBall").Select(b => b.transform.position).ToList();
+            Assert.Equal(3, balls.Count);
+            Assert.Single(balls, b => !starts.Any(s => s.x == b.x && s.z == b.z));
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
@@ -299,6 +300,26 @@ namespace Tests
             Active(output, "NextButton", 2);
             Assert.Equal(0f, Pos(Shows(output, "AllBall_BG")[1])[1], 2);
             InOrder(output, "no active object named NextButton", "int NextPrevCounter 4", "no active object named PrevButton", "int NextPrevCounter 0");
+        }
+
+        [Fact]
+        public void Rule_PatternOneSpawnsOneOfItsFourLayoutsEverySecond()
+        {
+            // Seed 2 opens with pattern 1: an obstacle (Huddle_1 to Huddle_4) at x 0, z 90, once a
+            // second; the ball keeps to x 4, clear of them. Shown every half second, each obstacle
+            // is seen in its 2.4 s life, and it spawned at t - (90 - z) / 50.
+            string output = Run("press RunnerGameManager.PLAY; touch 1080 960; " + string.Concat(Enumerable.Repeat("wait 0.5; show; ", 22)), seed: 2);
+            List<float> spawns = new List<float>();
+            foreach (string screen in output.Split("\nscene RunnerGamePlay t=").Skip(1))
+            {
+                float t = float.Parse(screen.Split(' ')[0], CultureInfo.InvariantCulture);
+                spawns.AddRange(screen.Split('\n').Select(l => l.Trim()).Where(l => Regex.IsMatch(l, @"^Huddle_[1-4]\(Clone\) "))
+                    .Select(l => t - (90 - Pos(l)[2]) / 50));
+            }
+            spawns.Sort();
+            List<float> gaps = spawns.Zip(spawns.Skip(1), (a, b) => b - a).Where(d => d > 0.5f).ToList();
+            Assert.Equal(10, gaps.Count);
+            Assert.All(gaps, d => Assert.InRange(d, 0.9f, 1.1f));
         }
     }
 }
