@@ -55,6 +55,23 @@ public class GoogleAdMobAds : MonoBehaviour
         }
     }
 
+    // The reward video is a shared singleton, so this instance's handlers come off it, and its
+    // banner and interstitial are released, when the scene unloads.
+    void OnDestroy()
+    {
+        this.rewardBasedVideo.OnAdLoaded -= this.HandleRewardBasedVideoLoaded;
+        this.rewardBasedVideo.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+        this.rewardBasedVideo.OnAdOpening -= this.HandleRewardBasedVideoOpened;
+        this.rewardBasedVideo.OnAdStarted -= this.HandleRewardBasedVideoStarted;
+        this.rewardBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+        this.rewardBasedVideo.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+        this.rewardBasedVideo.OnAdLeavingApplication -= this.HandleRewardBasedVideoLeftApplication;
+        if (this.bannerView != null)
+            this.bannerView.Destroy();
+        if (this.interstitial != null)
+            this.interstitial.Destroy();
+    }
+
     /// <summary>
     /// Each call makes a new BannerView and stores it in the field in place of the previous one.
     /// </summary>
@@ -80,6 +97,9 @@ public class GoogleAdMobAds : MonoBehaviour
     {
         string adUnitId = "ca-app-pub-0000000000000000/1111111111"; //For Live
 
+        // The previous interstitial, if any, is released before it is replaced.
+        if (this.interstitial != null)
+            this.interstitial.Destroy();
         // Initialize an InterstitialAd.
         this.interstitial = new InterstitialAd(adUnitId);
 

@@ -173,12 +173,12 @@ public class MainMenuManager : MonoBehaviour
         
         // Activate the Google Play Games platform
         PlayGamesPlatform.Activate();
-        // The scores are reported without waiting for sign-in to finish, so a report made before
-        // sign-in completes can be lost.
-        Social.localUser.Authenticate((bool success) =>
+        // The scores are reported and the leaderboards shown once sign-in has succeeded.
+        Social.localUser.Authenticate((bool signedIn) =>
             {
                 // handle success or failure
-            });
+                if (!signedIn)
+                    return;
 
           
 
@@ -199,6 +199,7 @@ public class MainMenuManager : MonoBehaviour
 
             Debug.Log("Leaderboard");
             Social.ShowLeaderboardUI();
+            });
     }
 
     public void TILT_THE_PHONE()

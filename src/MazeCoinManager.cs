@@ -29,6 +29,8 @@ public class MazeCoinManager : MonoBehaviour
             // Destroy waits until the end of the frame, so the lines below still run and can still
             // read this coin's position.
             Destroy(this.transform.gameObject);
+            // The collider goes off too, so another collider in the same step cannot count it again.
+            GetComponent<Collider>().enabled = false;
             MSBM.playerCoinValue++;
             // The level total counts coins taken by either side, so it should match the player
             // count plus the computer count.
@@ -44,6 +46,7 @@ public class MazeCoinManager : MonoBehaviour
             GameObject coinParticle = Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
             Destroy(coinParticle, 1.0f);
             Destroy(this.transform.gameObject);
+            GetComponent<Collider>().enabled = false;
             MSBM.computerCoinValue++;
             MHM.TotalLevelCoin++;
             GameObject coinSound = Instantiate(CoinSound, transform.position, transform.rotation);

@@ -26,6 +26,8 @@ public class MazeDimondManager : MonoBehaviour
 			// Destroy takes effect at the end of the frame, so the counters below still run for
 			// this trigger.
 			Destroy(transform.gameObject);
+			// The collider goes off too, so another collider in the same step cannot count it again.
+			GetComponent<Collider>().enabled = false;
 			MSBM.playerDimondValue++;
 			// Counts diamonds taken by either ball; MazeHoleManager compares this against the
 			// level's quota to open the hole.
@@ -38,6 +40,7 @@ public class MazeDimondManager : MonoBehaviour
 			GameObject Coin = (GameObject)Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
 			Destroy(Coin, 1f);
 			Destroy(transform.gameObject);
+			GetComponent<Collider>().enabled = false;
 			MSBM.computerDimondValue++;
 			MHM.TotalLevelDiamond++;
 			GameObject DiamondSoundObject = (GameObject)Instantiate(DiamondSound, transform.position, transform.rotation);

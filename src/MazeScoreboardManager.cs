@@ -24,11 +24,18 @@ public class MazeScoreboardManager : MonoBehaviour
 	}
 	void LateUpdate()
 	{
+		// A round is scored once: until NEXT_LEVEL or a reload clears the win counters, a later
+		// sink only has its flag cleared.
+		if(playerWinCounter + computerWinCounter > 0)
+		{
+			MazeHoleManager.player = MazeHoleManager.computer = false;
+			return;
+		}
 		if(MazeHoleManager.player == true && PlayerWinCheck == false)
 		{
 			PlayerWinCheck = true;
 			// The static flag is cleared at once, so a frame where both are true is handled by one
-			// branch and the both-sunk branch is reached only on a later frame.
+			// branch.
 			MazeHoleManager.player = false;
 			if(playerYellowBallValue > computerYellowBallValue)
 			{

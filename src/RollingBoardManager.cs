@@ -26,8 +26,8 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public GameObject[] SurLock;
     /// <summary>
-    /// Pending video requests, set by the UNLOCK_SUR_* handlers. Only indices 6 to 47 are ever set
-    /// or read.
+    /// Pending video requests, set by the UNLOCK_SUR_* handlers; each request drops any earlier one.
+    /// Only indices 6 to 47 are ever set or read.
     /// </summary>
     public bool[] SurVideo;
     public GameObject[] SurButton;
@@ -326,9 +326,8 @@ public class RollingBoardManager : MonoBehaviour
             // surface.
             UAE.AddFinished = false;
             #region 6 to 11
-            // The else-if chain unlocks only the lowest index whose request flag is set. Any other
-            // set flags stay true and are each served by a later finished ad. If no flag is set,
-            // the finished ad is consumed and nothing unlocks.
+            // The else-if chain unlocks the index whose request flag is set, the surface last
+            // requested. If no flag is set, the finished ad is consumed and nothing unlocks.
             if (SurVideo[6])
             {
                 SurVideo[6] = false;
@@ -1085,6 +1084,7 @@ public class RollingBoardManager : MonoBehaviour
         // The request flag is read only when Update next sees AddFinished, after this handler has
         // returned, so setting it after the ad call still comes before the check.
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[6] = true;
     }
 
@@ -1096,6 +1096,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[7] = true;
     }
 
@@ -1107,6 +1108,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[8] = true;
     }
 
@@ -1118,6 +1120,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[9] = true;
     }
 
@@ -1129,6 +1132,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[10] = true;
     }
 
@@ -1140,6 +1144,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[11] = true;
     }
 
@@ -1152,6 +1157,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[12] = true;
     }
 
@@ -1163,6 +1169,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[13] = true;
     }
 
@@ -1174,6 +1181,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[14] = true;
     }
 
@@ -1185,6 +1193,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[15] = true;
     }
 
@@ -1196,6 +1205,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[16] = true;
     }
 
@@ -1207,6 +1217,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[17] = true;
     }
 
@@ -1218,6 +1229,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[18] = true;
     }
 
@@ -1229,6 +1241,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[19] = true;
     }
 
@@ -1240,6 +1253,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[20] = true;
     }
 
@@ -1251,6 +1265,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[21] = true;
     }
 
@@ -1262,6 +1277,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[22] = true;
     }
 
@@ -1273,6 +1289,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[23] = true;
     }
 
@@ -1284,6 +1301,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[24] = true;
     }
 
@@ -1295,6 +1313,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[25] = true;
     }
 
@@ -1306,6 +1325,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[26] = true;
     }
 
@@ -1317,6 +1337,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[27] = true;
     }
 
@@ -1328,6 +1349,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[28] = true;
     }
 
@@ -1339,6 +1361,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[29] = true;
     }
 
@@ -1350,6 +1373,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[30] = true;
     }
 
@@ -1361,6 +1385,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[31] = true;
     }
 
@@ -1372,6 +1397,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[32] = true;
     }
 
@@ -1383,6 +1409,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[33] = true;
     }
 
@@ -1394,6 +1421,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[34] = true;
     }
 
@@ -1405,6 +1433,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[35] = true;
     }
 
@@ -1416,6 +1445,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[36] = true;
     }
 
@@ -1427,6 +1457,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[37] = true;
     }
 
@@ -1438,6 +1469,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[38] = true;
     }
 
@@ -1449,6 +1481,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[39] = true;
     }
 
@@ -1460,6 +1493,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[40] = true;
     }
 
@@ -1471,6 +1505,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[41] = true;
     }
 
@@ -1482,6 +1517,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[42] = true;
     }
 
@@ -1493,6 +1529,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[43] = true;
     }
 
@@ -1504,6 +1541,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[44] = true;
     }
 
@@ -1515,6 +1553,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[45] = true;
     }
 
@@ -1526,6 +1565,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[46] = true;
     }
 
@@ -1538,6 +1578,7 @@ public class RollingBoardManager : MonoBehaviour
         GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
+        System.Array.Clear(SurVideo, 0, SurVideo.Length);
         SurVideo[47] = true;
     }
     #endregion

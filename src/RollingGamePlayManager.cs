@@ -96,9 +96,8 @@ public class RollingGamePlayManager : MonoBehaviour
         TimeValueSec = LF_TimeValueSec = LF_TimeValueSec = 0;
 
         // RedballValue starts at 1, so each on-screen red count shows RedballValue - 1; it is
-        // saved per level as "StarValue<level>" from the first frame on.
+        // saved per level as "StarValue<level>" when the level is completed.
         RedballValue = 1;
-        PlayerPrefs.SetInt("StarValue" + PlayerPrefs.GetInt("RollingActiveLevel"), RedballValue);
 
         RHM_1 = FindObjectOfType<RollingHoleManager_1>();
         RHM_2 = FindObjectOfType<RollingHoleManager_2>();
@@ -201,12 +200,13 @@ public class RollingGamePlayManager : MonoBehaviour
 
         if (LevelTimeValue >= 0)
         {
-            // Minutes are the whole part of the float: for 75.4, 75.4 / 60 = 1.256..., split on
-            // '.' gives "1", and 75.4 % 60 formats as "15".
-            TimeValueMnt = LevelTimeValue / 60;
-            TimeValueSec = LevelTimeValue % 60;
+            // The time is rounded to whole seconds first, so 59.6 shows as 1:00, not 0:60. Minutes
+            // are the whole part of the float: for 75.4, 75 / 60 = 1.25, split on '.' gives "1",
+            // and 75 % 60 formats as "15".
+            TimeValueMnt = Mathf.Round(LevelTimeValue) / 60;
+            TimeValueSec = Mathf.Round(LevelTimeValue) % 60;
 
-            string myString = TimeValueMnt.ToString();
+            string myString = TimeValueMnt.ToString(System.Globalization.CultureInfo.InvariantCulture);
             string[] numbers = myString.Split('.');
 
             TimeTextMnt.text = "" + numbers[0];
@@ -231,7 +231,6 @@ public class RollingGamePlayManager : MonoBehaviour
         if (tempRedBallCounter >= 1 && tempWhiteBallCounter < PlayerPrefs.GetInt("RollingActiveLevel") && !LevelCompleted)
         {
             RedballValue++;
-            PlayerPrefs.SetInt("StarValue" + PlayerPrefs.GetInt("RollingActiveLevel"), RedballValue);
 
             tempRedBallCounter = 0;
 
@@ -317,10 +316,10 @@ public class RollingGamePlayManager : MonoBehaviour
 
         // Uses the elapsed TimeValue, not the remaining time, so the panel reports how long the
         // level took.
-        LF_TimeValueMnt = TimeValue / 60;
-        LF_TimeValueSec = TimeValue % 60;
+        LF_TimeValueMnt = Mathf.Round(TimeValue) / 60;
+        LF_TimeValueSec = Mathf.Round(TimeValue) % 60;
 
-        string myString = LF_TimeValueMnt.ToString();
+        string myString = LF_TimeValueMnt.ToString(System.Globalization.CultureInfo.InvariantCulture);
         string[] numbers = myString.Split('.');
 
         LF_TimeTextMnt.text = "" + numbers[0];
@@ -339,11 +338,12 @@ public class RollingGamePlayManager : MonoBehaviour
         LevelCompletedPanel.SetActive(true);
 
         LC_RedBallText.text = "" + (RedballValue - 1);
+        PlayerPrefs.SetInt("StarValue" + PlayerPrefs.GetInt("RollingActiveLevel"), RedballValue);
 
-        LC_TimeValueMnt = TimeValue / 60;
-        LC_TimeValueSec = TimeValue % 60;
+        LC_TimeValueMnt = Mathf.Round(TimeValue) / 60;
+        LC_TimeValueSec = Mathf.Round(TimeValue) % 60;
 
-        string myString = LC_TimeValueMnt.ToString();
+        string myString = LC_TimeValueMnt.ToString(System.Globalization.CultureInfo.InvariantCulture);
         string[] numbers = myString.Split('.');
 
         LC_TimeTextMnt.text = "" + numbers[0];

@@ -16,9 +16,8 @@ public class RollingHoleManager_3 : MonoBehaviour
     void Start()
     {
         RGPM = FindObjectOfType<RollingGamePlayManager>();
-        // The int overload of Random.Range excludes the upper bound, so z is a whole number from
-        // -9 to 10.
-        tempPos = new Vector3(Random.Range(-5f, 5f), 1, Random.Range(-9, 11));
+        // z stays within the board's -9.5 to 9.5, as for the other holes.
+        tempPos = new Vector3(Random.Range(-5f, 5f), 1, Random.Range(-9.5f, 9.5f));
     }
 
     // Update is called once per frame
@@ -106,7 +105,7 @@ public class RollingHoleManager_3 : MonoBehaviour
     //Create New Temp Position
     public void NewTempPos()
     {
-        // Whole-number z from -9 to 10, matching the first target.
-        tempPos = new Vector3(Random.Range(-5f, 5f), 1, Random.Range(-9, 11));
+        // z from -9.5 to 9.5, matching the first target.
+        tempPos = new Vector3(Random.Range(-5f, 5f), 1, Random.Range(-9.5f, 9.5f));
     }
 }

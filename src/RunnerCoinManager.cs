@@ -37,10 +37,10 @@ public class RunnerCoinManager : MonoBehaviour {
 			}
 				
 
-			// MoveTowards lands exactly on the target, so equality ends the flight; clearing
-			// collide stops further movement.
+			// MoveTowards lands exactly on the target, so equality ends the flight; disabling
+			// this script stops further movement, scrolling included.
 			if (transform.position == posTo) {
-				collide = false;
+				enabled = false;
 				Destroy (gameObject, 0.5f);
 
 			}

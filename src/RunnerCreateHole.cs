@@ -628,7 +628,7 @@ public class RunnerCreateHole : MonoBehaviour
         // Setting CreateNo to 0 matches no pattern, so nothing spawns during the gap even if
         // latches are raised. Counters restart, so the tick schedule of each stream begins again
         // at 1.
-        counter = 0; create_6_counter = 0; CreateNo = 0; //カウントリセット
+        counter = 0; create_6_counter = 0; CreateNo = 0; create_8_counter = 0; //カウントリセット
         // After game over, the gap between patterns is 2.5 s instead of 1.5 s.
         if (RGM.GameOver == true)
         {

@@ -41,7 +41,7 @@ public class RunnerDiamondManager : MonoBehaviour {
 			// Exact equality holds because MoveTowards lands on the target once the remaining
 			// distance is within one step.
 			if (transform.position == target) {
-				collide = false;
+				enabled = false;
 				Destroy (gameObject, 0.5f);
 			}
 

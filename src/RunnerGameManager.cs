@@ -233,9 +233,9 @@ public class RunnerGameManager : MonoBehaviour {
 		GameOverPanel.SetActive (false);
 		BallPanel.SetActive (false);
 		BallPanelCanvas.SetActive (false);
-		MenuItem.SetActive (true);
-		Score.SetActive (true);
-		ScoreShadow.SetActive (true);
+		MenuItem.SetActive (!GamePlayBall);
+		Score.SetActive (!GamePlayBall);
+		ScoreShadow.SetActive (!GamePlayBall);
 		if (GamePlayBall == true) {
 			GamePlayBall = false;
 			GamePlayPanel.SetActive (true);
@@ -280,6 +280,7 @@ public class RunnerGameManager : MonoBehaviour {
 		CameraBG.GetComponent<Camera> ().backgroundColor = Color.white;
 		RenderSettings.fogColor = Color.white;
 		RenderSettings.fog = true;
+		RunnerHole.GetComponent<SpriteRenderer> ().color = Color.black;
 		SunButton.SetActive (false);
 		StarMoonButton.SetActive (true);
 		PlayerPrefs.SetString ("Theme","Day");
@@ -296,6 +297,7 @@ public class RunnerGameManager : MonoBehaviour {
 		CameraBG.GetComponent<Camera> ().backgroundColor = Color.black;
 		RenderSettings.fogColor = Color.black;
 		RenderSettings.fog = true;
+		RunnerHole.GetComponent<SpriteRenderer> ().color = Color.white;
 		SunButton.SetActive (true);
 		StarMoonButton.SetActive (false);
 		PlayerPrefs.SetString ("Theme","Night");
@@ -311,6 +313,7 @@ public class RunnerGameManager : MonoBehaviour {
 		CameraBG.GetComponent<Camera> ().backgroundColor = Color.white;
 		RenderSettings.fogColor = Color.white;
 		RenderSettings.fog = true;
+		RunnerHole.GetComponent<SpriteRenderer> ().color = Color.black;
 		GO_SunButton.SetActive (false);
 		GO_StarMoonButton.SetActive (true);
 		PlayerPrefs.SetString ("Theme","Day");
@@ -327,6 +330,7 @@ public class RunnerGameManager : MonoBehaviour {
 		CameraBG.GetComponent<Camera> ().backgroundColor = Color.black;
 		RenderSettings.fogColor = Color.black;
 		RenderSettings.fog = true;
+		RunnerHole.GetComponent<SpriteRenderer> ().color = Color.white;
 		GO_SunButton.SetActive (true);
 		GO_StarMoonButton.SetActive (false);
 		PlayerPrefs.SetString ("Theme","Night");

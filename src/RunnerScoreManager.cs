@@ -20,6 +20,7 @@ public class RunnerScoreManager : MonoBehaviour
     private RunnerGameManager RGM;
     private RunnerScoreManager RScoreM;
     private int AdsCounter;
+    private int BankedCoinValue;
     private GoogleAdMobAds GAMA;
     public GameObject RunnerPlayerBall, ButtonClick;
 
@@ -121,12 +122,14 @@ public class RunnerScoreManager : MonoBehaviour
         RunnerPlayerBall.GetComponent<BoxCollider>().enabled = false;
         RunnerPlayerBall.GetComponent<SphereCollider>().enabled = false;
 
-        // Coins are added to TotalCoins only on this branch, when no lives remain.
+        // Coins are added to TotalCoins only on this branch, when no lives remain; after a
+        // continue, only the coins taken since the last game over.
         if (RScoreM.HeartValue <= 0)
         {
             StartCoroutine(ShowAds(0.1f));
             GameOverPanel.SetActive(true);
-            PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + CoinValue);
+            PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + CoinValue - BankedCoinValue);
+            BankedCoinValue = CoinValue;
         }
         else
         {

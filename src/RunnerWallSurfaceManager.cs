@@ -9,7 +9,7 @@ public class RunnerWallSurfaceManager : MonoBehaviour {
     Color wallColor;
     int rndValue;
 	void Start () {
-        rndValue = Random.Range(1, 8);
+        rndValue = Random.Range(1, 9);
 
         if (rndValue == 1) 
         {

@@ -147,21 +147,23 @@ namespace Tests
         }
 
         [Fact]
-        public void OneFinishedVideoUnlocksOnlyTheLowestRequestedSurface()
+        public void AFinishedVideoUnlocksTheSurfaceLastRequestedAndDropsEarlierRequests()
         {
             HostRun.Load("MainMenu");
             Object.FindObjectOfType<MainMenuManager>().BOARD();
             Engine.Frame();
             RollingBoardManager board = Object.FindObjectOfType<RollingBoardManager>();
-            board.UNLOCK_SUR_12();
+            // A request for a lower surface, then one for a higher, before the board's next Update.
             board.UNLOCK_SUR_9();
-            Engine.Frame();
-            Assert.Equal(1, PlayerPrefs.GetInt("Sur_Lock_8"));
-            Assert.Equal(0, PlayerPrefs.GetInt("Sur_Lock_11"));
             board.UNLOCK_SUR_20();
             Engine.Frame();
+            Assert.Equal(1, PlayerPrefs.GetInt("Sur_Lock_19"));
+            Assert.Equal(0, PlayerPrefs.GetInt("Sur_Lock_8"));
+            // The dropped request is not served by the next finished video either.
+            board.UNLOCK_SUR_12();
+            Engine.Frame();
             Assert.Equal(1, PlayerPrefs.GetInt("Sur_Lock_11"));
-            Assert.Equal(0, PlayerPrefs.GetInt("Sur_Lock_19"));
+            Assert.Equal(0, PlayerPrefs.GetInt("Sur_Lock_8"));
         }
     }
 }

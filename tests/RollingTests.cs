@@ -104,7 +104,7 @@ namespace Tests
             // Hole 3 reads the mode: hard moves it 4 units a second.
             List<string> hole = Lines(output, "RollingHole_3");
             Assert.Contains("pos=(-2.98, 0.61, -4.80)", hole[0]);
-            Assert.Contains("pos=(-2.66, 0.71, -0.81)", hole[1]);
+            Assert.Contains("pos=(-2.65, 0.72, -0.82)", hole[1]);
         }
 
         // Job 11 -------------------------------------------------------------------------------
@@ -290,11 +290,12 @@ namespace Tests
         public void BackNoAndYesLeaveTheLevel()
         {
             string back = HostRun.Run(Level(1) + "; press RollingGamePlayManager.BACK");
-            Assert.EndsWith("[startapp] load ad\n[startapp] show ad\n[scene] load RollingSelectLevel", back.Trim());
+            Assert.Contains("[startapp] load ad\n[startapp] show ad\n[scene] load RollingSelectLevel", back);
 
             string won = Level(1) + "; " + Tap + "; " + WhiteThenRed + "; wait 7.7; ";
             string no = HostRun.Run(won + "press RollingGamePlayManager.NO; wait 0.05; show", seed: 9);
-            Assert.Contains("[startapp] load ad\n[startapp] show ad\n[scene] load RollingSelectLevel\nscene RollingSelectLevel", no);
+            Assert.Contains("[startapp] load ad\n[startapp] show ad\n[scene] load RollingSelectLevel\n", no);
+            Assert.Contains("\nscene RollingSelectLevel", no);
             Assert.Contains("Level_2 pos=(-0.66, 4.50, 0.00)", no);
             Assert.Equal(3, Stars(no, 1));
 
@@ -329,6 +330,24 @@ namespace Tests
             UnityEngine.Engine.Frame();
             Assert.True(manager.LevelCompleted);
             Assert.Equal(51, UnityEngine.PlayerPrefs.GetInt("RollingLevel"));
+        }
+
+        [Fact]
+        public void TheClockShowsWholeMinutesWhereTheDecimalSeparatorIsAComma()
+        {
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            CultureInfo.CurrentCulture = comma;
+            try
+            {
+                // Level 75 gives 75 s: 1 minute 15.
+                HostRun.Load("RollingGamePlay", "RollingActiveLevel", 75, "RollingLevel", 75);
+                var manager = UnityEngine.Object.FindObjectOfType<RollingGamePlayManager>();
+                Assert.Equal("1", manager.TimeTextMnt.text);
+                Assert.Equal("15", manager.TimeTextSec.text);
+            }
+            finally { CultureInfo.CurrentCulture = saved; }
         }
 
         [Fact]

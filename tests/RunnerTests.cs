@@ -113,6 +113,13 @@ namespace Tests
             InOrder(output, "[startapp] show ad", "[scene] load MainMenu", "[scene] load RunnerGamePlay");
             Active(output, "GamePlayPanel", 1);
             Inactive(output, "Score");
+
+            // A second game over after CONTINUE banks only the coins taken since: 3, then 2 more.
+            string again = Run("press RunnerGameManager.PLAY; touch 800 960; wait 2.7; touch 540 960; wait 3; " +
+                "press RunnerScoreManager.CONTINUE_GAME; wait 8; show CoinText; show GameOverPanel; prefs");
+            Assert.Contains("text=\"x5\"", Shows(again, "CoinText")[0]);
+            Active(again, "GameOverPanel");
+            Assert.Contains("int TotalCoins 5\n", again);
         }
 
         [Fact]
@@ -158,6 +165,10 @@ namespace Tests
             InOrder(output, "[ads] Unity Ads shows placement video", "string Theme Night");
             Active(output, "GO_StarMoonButton", 2);
             Assert.Contains(white, Shows(output, "Surface_1")[1]);
+
+            // A hole spawned after STAR_MOON in a run turns white, so it shows on the black surface.
+            string night = Run("press RunnerGameManager.PLAY; press RunnerGameManager.STAR_MOON; wait 0.5; show", null, 28);
+            Assert.Contains("color=" + white, night.Split('\n').Last(l => l.StartsWith("Hole(Clone)")));
         }
 
         [Fact]
@@ -244,7 +255,7 @@ namespace Tests
                 Assert.Contains("text=\"x0\"", Shows(obstacle, "HeartText")[0]);
                 Active(obstacle, "GameOverPanel");
             }
-            string hole = Run("press RunnerGameManager.PLAY; touch 1080 960; wait 3; show HeartText; show GameOverPanel; show", null, 9);
+            string hole = Run("press RunnerGameManager.PLAY; touch 1080 960; wait 3; show HeartText; show GameOverPanel; show", null, 28);
             Assert.Contains("text=\"x0\"", Shows(hole, "HeartText")[0]);
             Active(hole, "GameOverPanel");
             Assert.DoesNotContain("Huddle", hole);

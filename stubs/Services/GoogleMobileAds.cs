@@ -68,6 +68,7 @@ namespace GoogleMobileAds.Api
             OnAdLoaded?.Invoke(this, EventArgs.Empty);
         }
         public void Show() => Debug.Log("[admob] banner " + adUnitId + " shown at " + position);
+        public void Destroy() => Debug.Log("[admob] banner " + adUnitId + " destroyed");
     }
 
     public class InterstitialAd
@@ -84,6 +85,7 @@ namespace GoogleMobileAds.Api
             Debug.Log("[admob] interstitial " + adUnitId + " loaded");
             OnAdLoaded?.Invoke(this, EventArgs.Empty);
         }
+        public void Destroy() => Debug.Log("[admob] interstitial " + adUnitId + " destroyed");
     }
 
     /// <summary>Declared by the scripts and never made.</summary>

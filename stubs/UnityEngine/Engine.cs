@@ -227,12 +227,18 @@ namespace UnityEngine
             {
                 foreach (Transform child in go.transform.children.ToList()) DestroyNow(child.gameObject);
                 go.destroyed = true;
-                foreach (Component c in go.components) c.destroyed = true;
+                foreach (Component c in go.components.ToList())
+                {
+                    // As in Unity, a script that woke gets OnDestroy as its object goes.
+                    if (c is MonoBehaviour b && b.awoken) Send(b, "OnDestroy");
+                    c.destroyed = true;
+                }
                 go.transform.parent?.children.Remove(go.transform);
                 Objects.Remove(go);
             }
             else if (target is Component c && !(c is Transform))
             {
+                if (c is MonoBehaviour b && b.awoken) Send(b, "OnDestroy");
                 c.destroyed = true;
                 c.gameObject.components.Remove(c);
             }

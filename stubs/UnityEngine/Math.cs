@@ -1,4 +1,4 @@
-// Stand-in for Unity's value types (Vector2, Vector3, Quaternion, Color, Ray) and Random, as Unity
+// Stand-in for Unity's value types (Vector2, Vector3, Quaternion, Color, Ray), Mathf and Random, as Unity
 // documents them. Only the members the game's scripts and the host call.
 using System;
 using System.Globalization;
@@ -115,6 +115,12 @@ namespace UnityEngine
         public Vector3 origin, direction;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
         public Vector3 GetPoint(float distance) => origin + direction * distance;
+    }
+
+    public static class Mathf
+    {
+        /// <summary>Rounds to the nearest whole number, a half to the even one.</summary>
+        public static float Round(float f) => (float)Math.Round(f);
     }
 
     public static class Random
