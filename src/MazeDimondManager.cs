@@ -21,7 +21,7 @@ public class MazeDimondManager : MonoBehaviour
 	{
 		if(other.gameObject.tag == "MazePlayer")
 		{
-			GameObject Coin = (GameObject)Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
+			GameObject Coin = Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
 			Destroy(Coin, 1f);
 			// Destroy takes effect at the end of the frame, so the counters below still run for
 			// this trigger.
@@ -32,18 +32,18 @@ public class MazeDimondManager : MonoBehaviour
 			// Counts diamonds taken by either ball; MazeHoleManager compares this against the
 			// level's quota to open the hole.
 			MHM.TotalLevelDiamond++;
-			GameObject DiamondSoundObject = (GameObject)Instantiate(DiamondSound, transform.position, transform.rotation);
+			GameObject DiamondSoundObject = Instantiate(DiamondSound, transform.position, transform.rotation);
 			Destroy(DiamondSoundObject, 1f);
 		}
 		if(other.gameObject.tag == "MazeComputer")
 		{
-			GameObject Coin = (GameObject)Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
+			GameObject Coin = Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
 			Destroy(Coin, 1f);
 			Destroy(transform.gameObject);
 			GetComponent<Collider>().enabled = false;
 			MSBM.computerDimondValue++;
 			MHM.TotalLevelDiamond++;
-			GameObject DiamondSoundObject = (GameObject)Instantiate(DiamondSound, transform.position, transform.rotation);
+			GameObject DiamondSoundObject = Instantiate(DiamondSound, transform.position, transform.rotation);
 			Destroy(DiamondSoundObject, 1f);
 		}
 	}

@@ -42,13 +42,13 @@ public class MazeGameManager : MonoBehaviour
 	}
 	public void MAIN_MENU()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		SceneManager.LoadScene("MainMenu");
 	}
     public void SHARE()
     {
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
         AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
         AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
@@ -62,7 +62,7 @@ public class MazeGameManager : MonoBehaviour
     }
 	public void NEXT_LEVEL()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		if(MazeLevelManager.LevelNo < 6)
 		{
@@ -88,7 +88,7 @@ public class MazeGameManager : MonoBehaviour
 	}
 	public void RETRY()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		// A missing key reads as 0, so ads show unless the ads-free flag was saved as non-zero.
 		if(PlayerPrefs.GetInt("AdsFreeVersion") == 0)
@@ -101,7 +101,7 @@ public class MazeGameManager : MonoBehaviour
 	}
 	public void PAUSE()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		// timeScale 0 stops physics and WaitForSeconds, so the hole timers and scoreboard delays
 		// stall while paused.
@@ -111,7 +111,7 @@ public class MazeGameManager : MonoBehaviour
 	}
 	public void PAUSE_PLAY()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		Time.timeScale = 1;
 		pauseButton.SetActive(true);
@@ -119,7 +119,7 @@ public class MazeGameManager : MonoBehaviour
 	}
 	public void PAUSE_RETRY()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		// timeScale is static and outlives the scene load, so it must be put back to 1 before
 		// reloading or the new round starts frozen.
@@ -131,14 +131,14 @@ public class MazeGameManager : MonoBehaviour
 	}
 	public void PAUSE_MAINMENU()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		Time.timeScale = 1;
 		SceneManager.LoadScene("MainMenu");
 	}
 	public void PAUSE_GAMEMODE()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		// timeScale stays 0 here; the mode panel's buttons (EASY, MEDIUM, HARD, PLAY) set it back
 		// to 1.
@@ -148,7 +148,7 @@ public class MazeGameManager : MonoBehaviour
 	}
 	public void PAUSE_LEVELS()
 	{
-		GameObject ButtonPress = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+		GameObject ButtonPress = Instantiate(ButtonClick, transform.position, transform.rotation);
 		Destroy(ButtonPress,0.5f);
 		Time.timeScale = 1;
 		// Resetting to 0 makes the reloaded scene's Start count 1 and show level select again.

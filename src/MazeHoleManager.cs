@@ -145,7 +145,7 @@ public class MazeHoleManager : MonoBehaviour
 			// LateUpdate.
 			MazeScoreboardManager.winCheck = false;
 			MazeScoreboardManager.PlayerWinCheck = false;
-			GameObject HoleSoundObject = (GameObject)Instantiate(HoleSound, transform.position, transform.rotation);
+			GameObject HoleSoundObject = Instantiate(HoleSound, transform.position, transform.rotation);
 			Destroy(HoleSoundObject, 1f);
 		}	
 		if(other.gameObject.tag == "MazeComputer")
@@ -156,7 +156,7 @@ public class MazeHoleManager : MonoBehaviour
 			MazeHoleManager.computer = true;
 			MazeScoreboardManager.winCheck = false;
 			MazeScoreboardManager.ComputerWinCheck = false;
-			GameObject HoleSoundObject = (GameObject)Instantiate(HoleSound, transform.position, transform.rotation);
+			GameObject HoleSoundObject = Instantiate(HoleSound, transform.position, transform.rotation);
 			Destroy(HoleSoundObject, 1f);
 		}		
 	}

@@ -73,7 +73,7 @@ public class MazeScoreboardManager : MonoBehaviour
                 // Level 7 is the last one that can be unlocked, as LevelNo_7.
                 if(MazeLevelManager.LevelNo < 7)
 				    PlayerPrefs.SetInt("LevelNo_"+(MazeLevelManager.LevelNo+1),1);
-				GameObject WinObject = (GameObject)Instantiate(WiningSound, transform.position, transform.rotation);
+				GameObject WinObject = Instantiate(WiningSound, transform.position, transform.rotation);
 				Destroy(WinObject, 5f);
 			}
 			else
@@ -120,7 +120,7 @@ public class MazeScoreboardManager : MonoBehaviour
 				NextLevel.SetActive(true);
                 if (MazeLevelManager.LevelNo < 7)
                     PlayerPrefs.SetInt("LevelNo_" + (MazeLevelManager.LevelNo + 1), 1);
-				GameObject WinObject = (GameObject)Instantiate(WiningSound, transform.position, transform.rotation);
+				GameObject WinObject = Instantiate(WiningSound, transform.position, transform.rotation);
 				Destroy(WinObject, 5f);
 			}
 			else
@@ -167,7 +167,7 @@ public class MazeScoreboardManager : MonoBehaviour
 				NextLevel.SetActive(true);
                 if (MazeLevelManager.LevelNo < 7)
 				    PlayerPrefs.SetInt("LevelNo_"+(MazeLevelManager.LevelNo+1),1);
-				GameObject WinObject = (GameObject)Instantiate(WiningSound, transform.position, transform.rotation);
+				GameObject WinObject = Instantiate(WiningSound, transform.position, transform.rotation);
 				Destroy(WinObject, 5f);
 			}
 			else

@@ -677,7 +677,7 @@ public class RollingBoardManager : MonoBehaviour
     {
         // Spawns a click object at this manager's transform and removes it half a second later, so
         // repeated taps don't leave clones behind.
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         // Saved so the refresh loops, and Start in later sessions, keep the selector on this
         // surface.
@@ -689,7 +689,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_2()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 1);
         SurfaceSelecter.transform.position = Surface[1].transform.position;
@@ -697,7 +697,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_3()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 2);
         SurfaceSelecter.transform.position = Surface[2].transform.position;
@@ -705,7 +705,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_4()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 3);
         SurfaceSelecter.transform.position = Surface[3].transform.position;
@@ -713,7 +713,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_5()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 4);
         SurfaceSelecter.transform.position = Surface[4].transform.position;
@@ -721,7 +721,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_6()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 5);
         SurfaceSelecter.transform.position = Surface[5].transform.position;
@@ -733,7 +733,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void SURFACE_7()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 6);
         SurfaceSelecter.transform.position = Surface[6].transform.position;
@@ -741,7 +741,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_8()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 7);
         SurfaceSelecter.transform.position = Surface[7].transform.position;
@@ -749,7 +749,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_9()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 8);
         SurfaceSelecter.transform.position = Surface[8].transform.position;
@@ -757,7 +757,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_10()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 9);
         SurfaceSelecter.transform.position = Surface[9].transform.position;
@@ -765,7 +765,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_11()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 10);
         SurfaceSelecter.transform.position = Surface[10].transform.position;
@@ -773,7 +773,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_12()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 11);
         SurfaceSelecter.transform.position = Surface[11].transform.position;
@@ -781,7 +781,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_13()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 12);
         SurfaceSelecter.transform.position = Surface[12].transform.position;
@@ -789,7 +789,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_14()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 13);
         SurfaceSelecter.transform.position = Surface[13].transform.position;
@@ -797,7 +797,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_15()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 14);
         SurfaceSelecter.transform.position = Surface[14].transform.position;
@@ -805,7 +805,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_16()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 15);
         SurfaceSelecter.transform.position = Surface[15].transform.position;
@@ -813,7 +813,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_17()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 16);
         SurfaceSelecter.transform.position = Surface[16].transform.position;
@@ -821,7 +821,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_18()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 17);
         SurfaceSelecter.transform.position = Surface[17].transform.position;
@@ -829,7 +829,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_19()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 18);
         SurfaceSelecter.transform.position = Surface[18].transform.position;
@@ -837,7 +837,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_20()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 19);
         SurfaceSelecter.transform.position = Surface[19].transform.position;
@@ -845,7 +845,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_21()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 20);
         SurfaceSelecter.transform.position = Surface[20].transform.position;
@@ -853,7 +853,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_22()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 21);
         SurfaceSelecter.transform.position = Surface[21].transform.position;
@@ -861,7 +861,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_23()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 22);
         SurfaceSelecter.transform.position = Surface[22].transform.position;
@@ -869,7 +869,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_24()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 23);
         SurfaceSelecter.transform.position = Surface[23].transform.position;
@@ -877,7 +877,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_25()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 24);
         SurfaceSelecter.transform.position = Surface[24].transform.position;
@@ -885,7 +885,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_26()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 25);
         SurfaceSelecter.transform.position = Surface[25].transform.position;
@@ -893,7 +893,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_27()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 26);
         SurfaceSelecter.transform.position = Surface[26].transform.position;
@@ -901,7 +901,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_28()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 27);
         SurfaceSelecter.transform.position = Surface[27].transform.position;
@@ -909,7 +909,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_29()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 28);
         SurfaceSelecter.transform.position = Surface[28].transform.position;
@@ -917,7 +917,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_30()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 29);
         SurfaceSelecter.transform.position = Surface[29].transform.position;
@@ -925,7 +925,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_31()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 30);
         SurfaceSelecter.transform.position = Surface[30].transform.position;
@@ -933,7 +933,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_32()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 31);
         SurfaceSelecter.transform.position = Surface[31].transform.position;
@@ -941,7 +941,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_33()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 32);
         SurfaceSelecter.transform.position = Surface[32].transform.position;
@@ -949,7 +949,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_34()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 33);
         SurfaceSelecter.transform.position = Surface[33].transform.position;
@@ -957,7 +957,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_35()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 34);
         SurfaceSelecter.transform.position = Surface[34].transform.position;
@@ -965,7 +965,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_36()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 35);
         SurfaceSelecter.transform.position = Surface[35].transform.position;
@@ -973,7 +973,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_37()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 36);
         SurfaceSelecter.transform.position = Surface[36].transform.position;
@@ -981,7 +981,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_38()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 37);
         SurfaceSelecter.transform.position = Surface[37].transform.position;
@@ -989,7 +989,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_39()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 38);
         SurfaceSelecter.transform.position = Surface[38].transform.position;
@@ -997,7 +997,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_40()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 39);
         SurfaceSelecter.transform.position = Surface[39].transform.position;
@@ -1005,7 +1005,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_41()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 40);
         SurfaceSelecter.transform.position = Surface[40].transform.position;
@@ -1013,7 +1013,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_42()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 41);
         SurfaceSelecter.transform.position = Surface[41].transform.position;
@@ -1021,7 +1021,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_43()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 42);
         SurfaceSelecter.transform.position = Surface[42].transform.position;
@@ -1029,7 +1029,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_44()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 43);
         SurfaceSelecter.transform.position = Surface[43].transform.position;
@@ -1037,7 +1037,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_45()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 44);
         SurfaceSelecter.transform.position = Surface[44].transform.position;
@@ -1045,7 +1045,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_46()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 45);
         SurfaceSelecter.transform.position = Surface[45].transform.position;
@@ -1053,7 +1053,7 @@ public class RollingBoardManager : MonoBehaviour
 
     public void SURFACE_47()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 46);
         SurfaceSelecter.transform.position = Surface[46].transform.position;
@@ -1064,7 +1064,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void SURFACE_48()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         PlayerPrefs.SetInt("SurMat", 47);
         SurfaceSelecter.transform.position = Surface[47].transform.position;
@@ -1079,7 +1079,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_7()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         // The request flag is read only when Update next sees AddFinished, after this handler has
         // returned, so setting it after the ad call still comes before the check.
@@ -1093,7 +1093,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_8()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1105,7 +1105,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_9()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1117,7 +1117,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_10()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1129,7 +1129,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_11()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1141,7 +1141,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_12()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1154,7 +1154,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_13()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1166,7 +1166,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_14()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1178,7 +1178,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_15()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1190,7 +1190,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_16()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1202,7 +1202,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_17()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1214,7 +1214,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_18()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1226,7 +1226,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_19()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1238,7 +1238,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_20()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1250,7 +1250,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_21()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1262,7 +1262,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_22()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1274,7 +1274,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_23()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1286,7 +1286,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_24()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1298,7 +1298,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_25()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1310,7 +1310,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_26()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1322,7 +1322,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_27()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1334,7 +1334,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_28()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1346,7 +1346,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_29()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1358,7 +1358,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_30()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1370,7 +1370,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_31()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1382,7 +1382,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_32()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1394,7 +1394,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_33()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1406,7 +1406,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_34()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1418,7 +1418,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_35()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1430,7 +1430,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_36()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1442,7 +1442,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_37()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1454,7 +1454,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_38()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1466,7 +1466,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_39()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1478,7 +1478,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_40()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1490,7 +1490,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_41()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1502,7 +1502,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_42()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1514,7 +1514,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_43()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1526,7 +1526,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_44()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1538,7 +1538,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_45()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1550,7 +1550,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_46()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1562,7 +1562,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_47()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);
@@ -1575,7 +1575,7 @@ public class RollingBoardManager : MonoBehaviour
     /// </summary>
     public void UNLOCK_SUR_48()
     {
-        GameObject clone_button = (GameObject)Instantiate(ButtonClick, transform.position, transform.rotation);
+        GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);

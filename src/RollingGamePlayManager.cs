@@ -332,7 +332,7 @@ public class RollingGamePlayManager : MonoBehaviour
 
         SpeedManager = 0;
 
-        GameObject GO_4 = (GameObject)Instantiate(ClapSound, ClapSound.transform.position, ClapSound.transform.rotation);
+        GameObject GO_4 = Instantiate(ClapSound, ClapSound.transform.position, ClapSound.transform.rotation);
         Destroy(GO_4, 5.0f);
 
         LevelCompletedPanel.SetActive(true);
@@ -351,9 +351,9 @@ public class RollingGamePlayManager : MonoBehaviour
 
         LC_NextLevelNo.text = "" + (PlayerPrefs.GetInt("RollingActiveLevel") + 1);
 
-        GameObject GO_1 = (GameObject)Instantiate(Particle_1, Particle_1.transform.position, Particle_1.transform.rotation);
+        GameObject GO_1 = Instantiate(Particle_1, Particle_1.transform.position, Particle_1.transform.rotation);
         Destroy(GO_1, 10.0f);
-        GameObject GO_2 = (GameObject)Instantiate(Particle_2, Particle_2.transform.position, Particle_2.transform.rotation);
+        GameObject GO_2 = Instantiate(Particle_2, Particle_2.transform.position, Particle_2.transform.rotation);
         Destroy(GO_2, 10.0f);
 
         // Three stars for no penalties, two for one or two red-ball penalties (RedballValue 2 or
@@ -365,7 +365,7 @@ public class RollingGamePlayManager : MonoBehaviour
             StartCoroutine(Star3Active(2.0f));
             StartCoroutine(YesNoActive(3.0f));
 
-            GameObject GO_3 = (GameObject)Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+            GameObject GO_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
             Destroy(GO_3, 0.5f);
         }
         else if (RedballValue > 1 && RedballValue <= 3)
@@ -374,7 +374,7 @@ public class RollingGamePlayManager : MonoBehaviour
             StartCoroutine(Star2Active(1.0f));
             StartCoroutine(YesNoActive(2.0f));
 
-            GameObject GO_3 = (GameObject)Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+            GameObject GO_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
             Destroy(GO_3, 0.5f);
         }
         else if (RedballValue > 3)
@@ -382,7 +382,7 @@ public class RollingGamePlayManager : MonoBehaviour
             StarFill_1.SetActive(true);
             StartCoroutine(YesNoActive(1.0f));
 
-            GameObject GO_3 = (GameObject)Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+            GameObject GO_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
             Destroy(GO_3, 0.5f);
         }
     }
@@ -392,7 +392,7 @@ public class RollingGamePlayManager : MonoBehaviour
         yield return new WaitForSeconds(waitTime);
 
         StarFill_2.SetActive(true);
-        GameObject Go_3 = (GameObject)Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+        GameObject Go_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
         Destroy(Go_3, 0.5f);
     }
 
@@ -401,7 +401,7 @@ public class RollingGamePlayManager : MonoBehaviour
         yield return new WaitForSeconds(waitTime);
 
         StarFill_3.SetActive(true);
-        GameObject Go_3 = (GameObject)Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+        GameObject Go_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
         Destroy(Go_3, 0.5f);
     }
 
@@ -438,7 +438,7 @@ public class RollingGamePlayManager : MonoBehaviour
         GameObject PlayerRedBallClone;
 
         Vector3 tempPos = new Vector3(Random.Range(-5.0f, 5.0f), 1.0f, Random.Range(-9, 11));
-        PlayerRedBallClone = (GameObject)Instantiate(PlayerRedBall, tempPos, Quaternion.identity);
+        PlayerRedBallClone = Instantiate(PlayerRedBall, tempPos, Quaternion.identity);
         PlayerRedBallClone.transform.parent = this.transform;
     }
 
@@ -451,7 +451,7 @@ public class RollingGamePlayManager : MonoBehaviour
             Vector3 tempPos = new Vector3(Random.Range(-5.0f, 5.0f), 1.0f, Random.Range(-9, 11));
             BallPos.Add(tempPos);
 
-            PlayerWhiteBallClone = (GameObject)Instantiate(PlayerWhiteBall[WhiteBall], BallPos[i], Quaternion.identity);
+            PlayerWhiteBallClone = Instantiate(PlayerWhiteBall[WhiteBall], BallPos[i], Quaternion.identity);
             PlayerWhiteBallClone.transform.parent = this.transform;
         }
     }
@@ -467,14 +467,14 @@ public class RollingGamePlayManager : MonoBehaviour
             Vector3 tempPos = new Vector3(Random.Range(-5.0f, 5.0f), 1.0f, Random.Range(-9, 11));
             BallPos.Add(tempPos);
 
-            PlayerWhiteBallClone = (GameObject)Instantiate(PlayerWhiteBall[WhiteBall], tempPos, Quaternion.identity);
+            PlayerWhiteBallClone = Instantiate(PlayerWhiteBall[WhiteBall], tempPos, Quaternion.identity);
             PlayerWhiteBallClone.transform.parent = this.transform;
         }
     }
 
     public void YES()
     {
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         // Moves on to the next level number whether or not it is unlocked, then reloads this
@@ -485,7 +485,7 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void NO()
     {
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         if (PlayerPrefs.GetInt("AdsFreeVersion") == 0)
@@ -499,7 +499,7 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void PAUSE()
     {
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         PauseButton.SetActive(false);
@@ -516,7 +516,7 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void MAIN_MENU()
     {
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         Time.timeScale = 1.0f;
@@ -525,7 +525,7 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void RETRY()
     {
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         if (PlayerPrefs.GetInt("AdsFreeVersion") == 0)
@@ -540,7 +540,7 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void PLAY()
     {
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         Time.timeScale = 1.0f;
@@ -564,7 +564,7 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void BACK()
     {
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         if (PlayerPrefs.GetInt("AdsFreeVersion") == 0)
@@ -580,7 +580,7 @@ public class RollingGamePlayManager : MonoBehaviour
     {
         Debug.Log("Continue Game");
 
-        GameObject GO_3 = (GameObject)Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
         // Only starts the ad; Update resumes the level when UAE.AddFinished becomes true.

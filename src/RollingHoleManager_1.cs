@@ -60,7 +60,7 @@ public class RollingHoleManager_1 : MonoBehaviour
             Destroy(other.gameObject, 2.0f);
             WhiteBallCounter++;
 
-            GameObject GO_3 = (GameObject)Instantiate(WhiteBallSound, this.transform.position, this.transform.rotation);
+            GameObject GO_3 = Instantiate(WhiteBallSound, this.transform.position, this.transform.rotation);
             Destroy(GO_3, 0.5f);
         }
 
@@ -72,7 +72,7 @@ public class RollingHoleManager_1 : MonoBehaviour
             Destroy(other.gameObject, 2.0f);
             RedBallCounter++;
 
-            GameObject GO_3 = (GameObject)Instantiate(RedBallSound, this.transform.position, this.transform.rotation);
+            GameObject GO_3 = Instantiate(RedBallSound, this.transform.position, this.transform.rotation);
             Destroy(GO_3, 0.5f);
         }
     }

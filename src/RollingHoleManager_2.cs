@@ -52,7 +52,7 @@ public class RollingHoleManager_2 : MonoBehaviour
             Destroy(other.gameObject, 2);
             WhiteBallCounter += 1;
             GameObject Sound;
-            Sound = Instantiate(WhiteBallSound, transform.position, transform.rotation) as GameObject;
+            Sound = Instantiate(WhiteBallSound, transform.position, transform.rotation);
             // The sound object is removed after 0.5 seconds so spawned sounds do not pile up.
             Destroy(Sound, 0.5f);
         }
@@ -65,7 +65,7 @@ public class RollingHoleManager_2 : MonoBehaviour
             Destroy(other.gameObject, 2);
             RedBallCounter += 1;
             GameObject Sound;
-            Sound = Instantiate(RedBallSound, transform.position, transform.rotation) as GameObject;
+            Sound = Instantiate(RedBallSound, transform.position, transform.rotation);
             Destroy(Sound, 0.5f);
         }
     }

@@ -75,7 +75,7 @@ public class RollingHoleManager_3 : MonoBehaviour
             Destroy(other.gameObject, 2);
             WhiteBallCounter += 1;
             GameObject Sound;
-            Sound = Instantiate(WhiteBallSound, transform.position, transform.rotation) as GameObject;
+            Sound = Instantiate(WhiteBallSound, transform.position, transform.rotation);
             Destroy(Sound, 0.5f);
         }
 
@@ -87,7 +87,7 @@ public class RollingHoleManager_3 : MonoBehaviour
             Destroy(other.gameObject, 2);
             RedBallCounter += 1;
             GameObject Sound;
-            Sound = Instantiate(RedBallSound, transform.position, transform.rotation) as GameObject;
+            Sound = Instantiate(RedBallSound, transform.position, transform.rotation);
             Destroy(Sound, 0.5f);
         }
     }

@@ -168,7 +168,7 @@ public class RollingLevelManager : MonoBehaviour
     public void EASY()//For Easy Button
     {
         GameObject Click;
-        Click = Instantiate(ButtonClick, transform.position, transform.rotation) as GameObject;
+        Click = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(Click, 0.5f);
         PlayerPrefs.SetString("RollingGameMode", "easy");
         GameModePanel.SetActive(false);
@@ -176,7 +176,7 @@ public class RollingLevelManager : MonoBehaviour
     public void MEDIUM()//For Medium Button
     {
         GameObject Click;
-        Click = Instantiate(ButtonClick, transform.position, transform.rotation) as GameObject;
+        Click = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(Click, 0.5f);
         PlayerPrefs.SetString("RollingGameMode", "medium");
         GameModePanel.SetActive(false);
@@ -184,7 +184,7 @@ public class RollingLevelManager : MonoBehaviour
     public void HARD()//For Hard Button
     {
         GameObject Click;
-        Click = Instantiate(ButtonClick, transform.position, transform.rotation) as GameObject;
+        Click = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(Click, 0.5f);
         PlayerPrefs.SetString("RollingGameMode", "hard");
         GameModePanel.SetActive(false);
@@ -192,7 +192,7 @@ public class RollingLevelManager : MonoBehaviour
     public void BACK()//For Back Button
     {
         GameObject Click;
-        Click = Instantiate(ButtonClick, transform.position, transform.rotation) as GameObject;
+        Click = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(Click, 0.5f);
         // GameModeCounter is static, so it keeps its value across scene loads unless reset here.
         GameModeCounter = 0;
@@ -201,7 +201,7 @@ public class RollingLevelManager : MonoBehaviour
     public void NEXT()//If Player Click On Next
     {
         GameObject Click;
-        Click = Instantiate(ButtonClick, transform.position, transform.rotation) as GameObject;
+        Click = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(Click, 0.5f);
         NextPrevValueCounter += 1;
         Vector3 LevelPos = RollingLevelManagerPos.transform.position;
@@ -212,7 +212,7 @@ public class RollingLevelManager : MonoBehaviour
     public void PREV()//If Player Click On Prev
     {
         GameObject Click;
-        Click = Instantiate(ButtonClick, transform.position, transform.rotation) as GameObject;
+        Click = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(Click, 0.5f);
         // The counter does not drop below 0, but the grid still moves down by one page.
         if (NextPrevValueCounter >= 1)

@@ -52,7 +52,7 @@ public class RunnerDiamondManager : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other){
 		if (other.gameObject.tag == "RunnerPlayer") {
-			GameObject Do = Instantiate(DimondSound, transform.position, transform.rotation) as GameObject;
+			GameObject Do = Instantiate(DimondSound, transform.position, transform.rotation);
 			Destroy (Do, 1f);
 			collide = true;
 			// The collider is turned off so the same diamond cannot count twice while it flies

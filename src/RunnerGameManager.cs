@@ -131,7 +131,7 @@ public class RunnerGameManager : MonoBehaviour {
 
 	public void PLAY()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		GamePlay = true;
 		GamePlayPanel.SetActive (false);
@@ -149,7 +149,7 @@ public class RunnerGameManager : MonoBehaviour {
 	public void RETRY()
 	{
 		
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		// timeScale is global and lasts across scene loads, so it is set back before reloading.
 		Time.timeScale = 1;
@@ -166,7 +166,7 @@ public class RunnerGameManager : MonoBehaviour {
 
 	public void SELECT_BALL_GAME_PLAY()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		GamePlayBall = true;
 		// The ball chooser uses an orthographic top-down view at height 15; SELECT_BALL_BACK goes
@@ -196,7 +196,7 @@ public class RunnerGameManager : MonoBehaviour {
 	/// </summary>
 	public void SELECT_BALL_GAME_OVER()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		GameOverBall = true;
 		Camera.main.orthographic = true;
@@ -224,7 +224,7 @@ public class RunnerGameManager : MonoBehaviour {
 	/// </summary>
 	public void SELECT_BALL_BACK()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		Camera.main.orthographic = false;
 		Vector3 p = Camera.main.transform.position;
@@ -249,7 +249,7 @@ public class RunnerGameManager : MonoBehaviour {
 
 	public void MAIN_MENU()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		Time.timeScale = 1;
 		// Resetting the counter makes the next gameplay load wait for PLAY again.
@@ -260,7 +260,7 @@ public class RunnerGameManager : MonoBehaviour {
 	public void MORE_GAMES ()
 	{
 		Application.OpenURL ("https://play.google.com/store/apps/developer?id=Example+Developer");
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 
 	}
@@ -271,7 +271,7 @@ public class RunnerGameManager : MonoBehaviour {
 	/// </summary>
 	public void SUN ()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		Surface_1.color = Color.white;
 		Surface_2.color = Color.white;
@@ -288,7 +288,7 @@ public class RunnerGameManager : MonoBehaviour {
 
 	public void STAR_MOON ()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		Surface_1.color = Color.black;
 		Surface_2.color = Color.black;
@@ -304,7 +304,7 @@ public class RunnerGameManager : MonoBehaviour {
 	}
 	public void GO_SUN ()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		Surface_1.color = Color.white;
 		Surface_2.color = Color.white;
@@ -321,7 +321,7 @@ public class RunnerGameManager : MonoBehaviour {
 
 	public void GO_STAR_MOON ()
 	{
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		Surface_1.color = Color.black;
 		Surface_2.color = Color.black;
@@ -341,7 +341,7 @@ public class RunnerGameManager : MonoBehaviour {
 	/// current Unity activity; this only works in an Android player.
 	/// </summary>
 	public void SHARE(){
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		AndroidJavaClass intentClass =new AndroidJavaClass("android.content.Intent");
 		AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
@@ -359,21 +359,21 @@ public class RunnerGameManager : MonoBehaviour {
 	/// The three mode buttons only save the choice under RunnerGameMode and hide the mode panel.
 	/// </summary>
 	public void EASY(){
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		RunnerGameMode.SetActive (false);
 		PlayerPrefs.SetString ("RunnerGameMode","Easy");
 	}
 
 	public void MEDIUM(){
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		RunnerGameMode.SetActive (false);
 		PlayerPrefs.SetString ("RunnerGameMode","Medium");
 	}
 
 	public void HARD(){
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		RunnerGameMode.SetActive (false);
 		PlayerPrefs.SetString ("RunnerGameMode","Hard");
@@ -381,7 +381,7 @@ public class RunnerGameManager : MonoBehaviour {
 	}
 
 	public void PAUSE(){
-		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject ButtonClick_New = Instantiate (ButtonClick, this.transform.position, this.transform.rotation);
 		Destroy (ButtonClick_New, 0.5f);
 		PauseButton.SetActive (false);
 		PauseSubPanel.SetActive (true);

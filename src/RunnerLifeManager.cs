@@ -47,7 +47,7 @@ public class RunnerLifeManager : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider other){
 		if (other.gameObject.tag == "RunnerPlayer") {
-			GameObject He = Instantiate(HeartSound, transform.position, transform.rotation) as GameObject;
+			GameObject He = Instantiate(HeartSound, transform.position, transform.rotation);
 			Destroy (He, 1f);
 			collide = true;
 			// Turning off the collider stops one heart from being counted more than once.

@@ -35,7 +35,7 @@ public class RunnerMoveHuddle : MonoBehaviour {
 	void OnTriggerEnter(Collider other){
 
 		if (other.gameObject.tag == "RunnerPlayer" && RGM.GameOver == false) {
-			GameObject A = Instantiate (Particle, other.gameObject.transform.position, Particle.transform.rotation) as GameObject;
+			GameObject A = Instantiate (Particle, other.gameObject.transform.position, Particle.transform.rotation);
 			Destroy (A, 1);
 			// Only the mesh is hidden, so the ball object and its colliders stay in the scene.
 			other.gameObject.GetComponent<MeshRenderer> ().enabled = false;

@@ -102,27 +102,27 @@ public class YellowBallManager : MonoBehaviour
     {
         if (other.gameObject.tag == "MazePlayer")
         {
-            GameObject particle = Instantiate(Particle, transform.position, Particle.transform.rotation) as GameObject;
+            GameObject particle = Instantiate(Particle, transform.position, Particle.transform.rotation);
             Destroy(particle, 1);
 
             Destroy(transform.gameObject);
 
             MSBM.playerYellowBallValue++;
 
-            GameObject yValue = Instantiate(YellowBallSound, transform.position, transform.rotation) as GameObject;
+            GameObject yValue = Instantiate(YellowBallSound, transform.position, transform.rotation);
             Destroy(yValue, 1);
         }
 
         if (other.gameObject.tag == "MazeComputer")
         {
-            GameObject particle = Instantiate(Particle, transform.position, Particle.transform.rotation) as GameObject;
+            GameObject particle = Instantiate(Particle, transform.position, Particle.transform.rotation);
             Destroy(particle, 1);
 
             Destroy(transform.gameObject);
 
             MSBM.computerYellowBallValue++;
 
-            GameObject yValue = Instantiate(YellowBallSound, transform.position, transform.rotation) as GameObject;
+            GameObject yValue = Instantiate(YellowBallSound, transform.position, transform.rotation);
             Destroy(yValue, 1);
         }
     }
