@@ -29,10 +29,10 @@ public class RunnerPlayerManager : MonoBehaviour
 	private void Start()
 	{
 		PlayAnim = false;
-		RSM = Object.FindObjectOfType<RunnerSpeedManager>();
-		RGM = Object.FindObjectOfType<RunnerGameManager>();
+		RSM = FindObjectOfType<RunnerSpeedManager>();
+		RGM = FindObjectOfType<RunnerGameManager>();
 		rb = GetComponent<Rigidbody>();
-		RScoreM = Object.FindObjectOfType<RunnerScoreManager>();
+		RScoreM = FindObjectOfType<RunnerScoreManager>();
 	}
 
 	private void Update()
@@ -50,35 +50,35 @@ public class RunnerPlayerManager : MonoBehaviour
 			// Only the x of a point 10 units along the touch ray is used; height and depth stay
 			// fixed, so the ball moves sideways only.
 			Vector3 point = Camera.main.ScreenPointToRay(Input.mousePosition).GetPoint(10f);
-			Vector3 vector = new Vector3(point.x, 0.85f, 0f);
+			Vector3 target = new Vector3(point.x, 0.85f, 0f);
 			// Movement is capped at 15 units per second, so the ball glides toward the touch
 			// rather than jumping to it.
-			base.transform.position = Vector3.MoveTowards(base.transform.position, vector, 15f * Time.deltaTime);
+			transform.position = Vector3.MoveTowards(transform.position, target, 15f * Time.deltaTime);
 		}
 	}
 
 	private void LateUpdate()
 	{
 		// Clamping runs after Update's movement, so x always ends the frame within -4 to 4.
-		if (base.transform.position.x > 4f)
+		if (transform.position.x > 4f)
 		{
-			base.transform.position = new Vector3(4f, base.transform.position.y, base.transform.position.z);
+			transform.position = new Vector3(4f, transform.position.y, transform.position.z);
 		}
-		else if (base.transform.position.x < -4f)
+		else if (transform.position.x < -4f)
 		{
-			base.transform.position = new Vector3(-4f, base.transform.position.y, base.transform.position.z);
+			transform.position = new Vector3(-4f, transform.position.y, transform.position.z);
 		}
 		if (RSM.SpeedManager > 0f)
 		{
 			Vector3 position = CameraPos.transform.position;
 			// The camera follows at 30% of the ball's offset, e.g. ball at x = 4 gives camera x =
 			// 1.2.
-			position.x = base.transform.position.x * 30f / 100f;
+			position.x = transform.position.x * 30f / 100f;
 			CameraPos.transform.position = position;
 		}
-		Vector3 position2 = MenuItem.transform.position;
-		position2.x = CameraPos.transform.position.x;
-		MenuItem.transform.position = position2;
+		Vector3 menuPosition = MenuItem.transform.position;
+		menuPosition.x = CameraPos.transform.position.x;
+		MenuItem.transform.position = menuPosition;
 		// Balls, Trail and BallDestroy each need at least 59 entries.
 		for (int i = 0; i < 59; i++)
 		{
@@ -120,14 +120,14 @@ public class RunnerPlayerManager : MonoBehaviour
 		if (other.gameObject.tag == "Enemy")
 		{
 			// The collider is disabled below, so the sound plays only on the first hit.
-			if (base.transform.GetComponent<SphereCollider>().enabled)
+			if (transform.GetComponent<SphereCollider>().enabled)
 			{
-				GameObject obj = Object.Instantiate(GameOverSound, base.transform.position, base.transform.rotation);
-				Object.Destroy(obj, 1f);
+				GameObject GameOverSoundObject = Instantiate(GameOverSound, transform.position, transform.rotation);
+				Destroy(GameOverSoundObject, 1f);
 			}
 			Balls[PlayerPrefs.GetInt("BallNo")].GetComponentInChildren<MeshRenderer>().enabled = false;
-			base.transform.GetComponent<SphereCollider>().enabled = false;
-			base.transform.GetComponent<MeshRenderer>().enabled = false;
+			transform.GetComponent<SphereCollider>().enabled = false;
+			transform.GetComponent<MeshRenderer>().enabled = false;
 			for (int i = 0; i < 59; i++)
 			{
 				if (PlayerPrefs.GetInt("BallNo") == i)
