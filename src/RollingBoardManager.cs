@@ -33,7 +33,7 @@ public class RollingBoardManager : MonoBehaviour
     public GameObject[] SurButton;
 
     /// <summary>
-    /// Polled every frame through AddFinished rather than called back, so a finished ad is handled
+    /// Polled every frame through AdFinished rather than called back, so a finished ad is handled
     /// on the next Update after the flag is raised.
     /// </summary>
     private UnityAdsExample UAE = new UnityAdsExample();
@@ -320,11 +320,11 @@ public class RollingBoardManager : MonoBehaviour
 
         //Surface Lock
         #region Surface unlock with video
-        if (UAE.AddFinished == true)
+        if (UAE.AdFinished == true)
         {
             // The flag is cleared before anything else so that one finished ad unlocks at most one
             // surface.
-            UAE.AddFinished = false;
+            UAE.AdFinished = false;
             #region 6 to 11
             // The else-if chain unlocks the index whose request flag is set, the surface last
             // requested. If no flag is set, the finished ad is consumed and nothing unlocks.
@@ -1081,7 +1081,7 @@ public class RollingBoardManager : MonoBehaviour
     {
         GameObject clone_button = Instantiate(ButtonClick, transform.position, transform.rotation);
         Destroy(clone_button, 0.5f);
-        // The request flag is read only when Update next sees AddFinished, after this handler has
+        // The request flag is read only when Update next sees AdFinished, after this handler has
         // returned, so setting it after the ad call still comes before the check.
         UAE.ShowRewardedAd();
         System.Array.Clear(SurVideo, 0, SurVideo.Length);

@@ -171,9 +171,9 @@ public class RollingGamePlayManager : MonoBehaviour
     {
         // Set when a rewarded ad ends; the level resumes with a fresh timer equal to the level
         // number in seconds, and the failed panel is hidden.
-        if (UAE.AddFinished)
+        if (UAE.AdFinished)
         {
-            UAE.AddFinished = false;
+            UAE.AdFinished = false;
             LevelFailedPanel.SetActive(false);
             LevelTimeValue = PlayerPrefs.GetInt("RollingActiveLevel");
             SpeedManager = 1.0f;
@@ -583,7 +583,7 @@ public class RollingGamePlayManager : MonoBehaviour
         GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
         Destroy(GO_3, 0.5f);
 
-        // Only starts the ad; Update resumes the level when UAE.AddFinished becomes true.
+        // Only starts the ad; Update resumes the level when UAE.AdFinished becomes true.
         UAE.ShowRewardedAd();
     }
 }

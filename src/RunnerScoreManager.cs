@@ -77,9 +77,9 @@ public class RunnerScoreManager : MonoBehaviour
 
         // A finished rewarded ad adds one life and restarts play at speed 50. Colliders stay off
         // for 2 seconds while the blink plays, so the ball cannot be hit at once.
-        if (UAE.AddFinished)
+        if (UAE.AdFinished)
         {
-            UAE.AddFinished = false;
+            UAE.AdFinished = false;
             RScoreM.HeartValue++; 
 
             GameOverPanel.SetActive(false);
@@ -150,7 +150,7 @@ public class RunnerScoreManager : MonoBehaviour
 
     /// <summary>
     /// Button handler that spawns a click effect for half a second and asks for the rewarded ad.
-    /// The continue itself happens in Update once AddFinished is set.
+    /// The continue itself happens in Update once AdFinished is set.
     /// </summary>
     public void CONTINUE_GAME()
     {

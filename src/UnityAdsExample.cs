@@ -3,12 +3,12 @@ using UnityEngine.Advertisements;
 
 /// <summary>
 /// Shows Unity Ads videos for the game's managers. ShowAd plays an interstitial video; ShowRewardedAd
-/// plays a rewarded video and sets AddFinished once the player has watched it to the end, which the
+/// plays a rewarded video and sets AdFinished once the player has watched it to the end, which the
 /// caller reads and clears.
 /// </summary>
 public class UnityAdsExample
 {
-    public bool AddFinished;
+    public bool AdFinished;
 
     public void ShowAd()
     {
@@ -26,7 +26,7 @@ public class UnityAdsExample
     {
         if (result == ShowResult.Finished)
         {
-            AddFinished = true;
+            AdFinished = true;
         }
     }
 }
