@@ -37,8 +37,8 @@ public class MainMenuManager : MonoBehaviour
     {
         // Loading is synchronous, so the click sound object may be unloaded with this scene before
         // its half second ends.
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         SceneManager.LoadScene("SelectGameMode");
     }
 
@@ -47,21 +47,21 @@ public class MainMenuManager : MonoBehaviour
         // The store page is opened before the click sound, so the sound may play while the app is
         // already in the background.
         Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
     }
 
     public void RATE()
     {
         Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.rollingballs3d");
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
     }
 
     public void SHARE()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
 
 
@@ -113,56 +113,56 @@ public class MainMenuManager : MonoBehaviour
 
     public void SETTINGS()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         SettingPanel.SetActive(true);
 
     }
 
     public void SETTINGS_BACK()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         SettingPanel.SetActive(false);
 
     }
 
     public void BOARD()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         BoardPanel.SetActive(true);
 
     }
 
     public void BOARD_BACK()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         BoardPanel.SetActive(false);
 
     }
 
     public void BALL_CONTROL()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         BallControlPanel.SetActive(true);
 
     }
 
     public void BALL_CONTROL_BACK()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         BallControlPanel.SetActive(false);
 
     }
 
     public void LEADERBOARD()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         // Play Games is set up on each leaderboard tap, not at startup.
         PlayGamesClientConfiguration config = new PlayGamesClientConfiguration.Builder()
@@ -204,8 +204,8 @@ public class MainMenuManager : MonoBehaviour
 
     public void TILT_THE_PHONE()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         PlayerPrefs.SetString("Control", "TILT");
         
 
@@ -213,15 +213,15 @@ public class MainMenuManager : MonoBehaviour
 
     public void SWIPE_THE_PHONE()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         PlayerPrefs.SetString("Control", "SWIPE");
     }
 
     public void TILT_AND_SWIPE()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         PlayerPrefs.SetString("Control", "TILT_AND_SWIPE");
     }
 

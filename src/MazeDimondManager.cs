@@ -21,8 +21,8 @@ public class MazeDimondManager : MonoBehaviour
 	{
 		if(other.gameObject.tag == "MazePlayer")
 		{
-			GameObject Coin = Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
-			Destroy(Coin, 1f);
+			GameObject coinParticle = Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
+			Destroy(coinParticle, 1f);
 			// Destroy takes effect at the end of the frame, so the counters below still run for
 			// this trigger.
 			Destroy(transform.gameObject);
@@ -37,8 +37,8 @@ public class MazeDimondManager : MonoBehaviour
 		}
 		if(other.gameObject.tag == "MazeComputer")
 		{
-			GameObject Coin = Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
-			Destroy(Coin, 1f);
+			GameObject coinParticle = Instantiate(CoinParticle, transform.position, CoinParticle.transform.rotation);
+			Destroy(coinParticle, 1f);
 			Destroy(transform.gameObject);
 			GetComponent<Collider>().enabled = false;
 			MSBM.computerDimondValue++;

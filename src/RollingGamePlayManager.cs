@@ -92,8 +92,8 @@ public class RollingGamePlayManager : MonoBehaviour
         WhiteBall = Random.Range(0, 54);
 
         TimeValue = 0;
-        TimeValueMnt = LC_TimeValueMnt = LC_TimeValueMnt = 0;
-        TimeValueSec = LF_TimeValueSec = LF_TimeValueSec = 0;
+        TimeValueMnt = LC_TimeValueMnt = LF_TimeValueMnt = 0;
+        TimeValueSec = LC_TimeValueSec = LF_TimeValueSec = 0;
 
         // RedballValue starts at 1, so each on-screen red count shows RedballValue - 1; it is
         // saved per level as "StarValue<level>" when the level is completed.
@@ -332,8 +332,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
         SpeedManager = 0;
 
-        GameObject GO_4 = Instantiate(ClapSound, ClapSound.transform.position, ClapSound.transform.rotation);
-        Destroy(GO_4, 5.0f);
+        GameObject ClapSoundObject = Instantiate(ClapSound, ClapSound.transform.position, ClapSound.transform.rotation);
+        Destroy(ClapSoundObject, 5.0f);
 
         LevelCompletedPanel.SetActive(true);
 
@@ -351,10 +351,10 @@ public class RollingGamePlayManager : MonoBehaviour
 
         LC_NextLevelNo.text = "" + (PlayerPrefs.GetInt("RollingActiveLevel") + 1);
 
-        GameObject GO_1 = Instantiate(Particle_1, Particle_1.transform.position, Particle_1.transform.rotation);
-        Destroy(GO_1, 10.0f);
-        GameObject GO_2 = Instantiate(Particle_2, Particle_2.transform.position, Particle_2.transform.rotation);
-        Destroy(GO_2, 10.0f);
+        GameObject ParticleObject_1 = Instantiate(Particle_1, Particle_1.transform.position, Particle_1.transform.rotation);
+        Destroy(ParticleObject_1, 10.0f);
+        GameObject ParticleObject_2 = Instantiate(Particle_2, Particle_2.transform.position, Particle_2.transform.rotation);
+        Destroy(ParticleObject_2, 10.0f);
 
         // Three stars for no penalties, two for one or two red-ball penalties (RedballValue 2 or
         // 3), and one for more. The stars fill one second apart, then Yes/No appears.
@@ -365,8 +365,8 @@ public class RollingGamePlayManager : MonoBehaviour
             StartCoroutine(Star3Active(2.0f));
             StartCoroutine(YesNoActive(3.0f));
 
-            GameObject GO_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
-            Destroy(GO_3, 0.5f);
+            GameObject StarSoundObject = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+            Destroy(StarSoundObject, 0.5f);
         }
         else if (RedballValue > 1 && RedballValue <= 3)
         {
@@ -374,16 +374,16 @@ public class RollingGamePlayManager : MonoBehaviour
             StartCoroutine(Star2Active(1.0f));
             StartCoroutine(YesNoActive(2.0f));
 
-            GameObject GO_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
-            Destroy(GO_3, 0.5f);
+            GameObject StarSoundObject = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+            Destroy(StarSoundObject, 0.5f);
         }
         else if (RedballValue > 3)
         {
             StarFill_1.SetActive(true);
             StartCoroutine(YesNoActive(1.0f));
 
-            GameObject GO_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
-            Destroy(GO_3, 0.5f);
+            GameObject StarSoundObject = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+            Destroy(StarSoundObject, 0.5f);
         }
     }
 
@@ -392,8 +392,8 @@ public class RollingGamePlayManager : MonoBehaviour
         yield return new WaitForSeconds(waitTime);
 
         StarFill_2.SetActive(true);
-        GameObject Go_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
-        Destroy(Go_3, 0.5f);
+        GameObject StarSoundObject = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+        Destroy(StarSoundObject, 0.5f);
     }
 
     IEnumerator Star3Active(float waitTime)
@@ -401,8 +401,8 @@ public class RollingGamePlayManager : MonoBehaviour
         yield return new WaitForSeconds(waitTime);
 
         StarFill_3.SetActive(true);
-        GameObject Go_3 = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
-        Destroy(Go_3, 0.5f);
+        GameObject StarSoundObject = Instantiate(StarSound, StarSound.transform.position, StarSound.transform.rotation);
+        Destroy(StarSoundObject, 0.5f);
     }
 
     IEnumerator YesNoActive(float waitTime)
@@ -474,8 +474,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void YES()
     {
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         // Moves on to the next level number whether or not it is unlocked, then reloads this
         // scene.
@@ -485,8 +485,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void NO()
     {
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         if (PlayerPrefs.GetInt("AdsFreeVersion") == 0)
         {
@@ -499,8 +499,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void PAUSE()
     {
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         PauseButton.SetActive(false);
         PauseSubPanel.SetActive(true);
@@ -516,8 +516,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void MAIN_MENU()
     {
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         Time.timeScale = 1.0f;
         SceneManager.LoadScene("MainMenu");
@@ -525,8 +525,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void RETRY()
     {
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         if (PlayerPrefs.GetInt("AdsFreeVersion") == 0)
         {
@@ -540,8 +540,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void PLAY()
     {
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         Time.timeScale = 1.0f;
         PauseButton.SetActive(true);
@@ -564,8 +564,8 @@ public class RollingGamePlayManager : MonoBehaviour
 
     public void BACK()
     {
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         if (PlayerPrefs.GetInt("AdsFreeVersion") == 0)
         {
@@ -580,8 +580,8 @@ public class RollingGamePlayManager : MonoBehaviour
     {
         Debug.Log("Continue Game");
 
-        GameObject GO_3 = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
-        Destroy(GO_3, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, this.transform.position, this.transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
 
         // Only starts the ad; Update resumes the level when UAE.AdFinished becomes true.
         UAE.ShowRewardedAd();

@@ -60,8 +60,8 @@ public class RollingHoleManager_1 : MonoBehaviour
             Destroy(other.gameObject, 2.0f);
             WhiteBallCounter++;
 
-            GameObject GO_3 = Instantiate(WhiteBallSound, this.transform.position, this.transform.rotation);
-            Destroy(GO_3, 0.5f);
+            GameObject Sound = Instantiate(WhiteBallSound, this.transform.position, this.transform.rotation);
+            Destroy(Sound, 0.5f);
         }
 
         if (other.gameObject.tag == "PlayerRedBall")
@@ -72,8 +72,8 @@ public class RollingHoleManager_1 : MonoBehaviour
             Destroy(other.gameObject, 2.0f);
             RedBallCounter++;
 
-            GameObject GO_3 = Instantiate(RedBallSound, this.transform.position, this.transform.rotation);
-            Destroy(GO_3, 0.5f);
+            GameObject Sound = Instantiate(RedBallSound, this.transform.position, this.transform.rotation);
+            Destroy(Sound, 0.5f);
         }
     }
 

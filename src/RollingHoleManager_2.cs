@@ -75,10 +75,10 @@ public class RollingHoleManager_2 : MonoBehaviour
     /// </summary>
     void OnTriggerStay(Collider other)
     {
-        Vector3 a;
-        a = transform.position;
-        a.y = 1;
-        other.gameObject.transform.position = Vector3.MoveTowards(other.gameObject.transform.position, a, 10 * Time.deltaTime);
+        Vector3 tempPlayerBallPos;
+        tempPlayerBallPos = transform.position;
+        tempPlayerBallPos.y = 1;
+        other.gameObject.transform.position = Vector3.MoveTowards(other.gameObject.transform.position, tempPlayerBallPos, 10 * Time.deltaTime);
     }
     //Create New Temp Position
     public void NewTempPos()

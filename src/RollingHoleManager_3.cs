@@ -97,10 +97,10 @@ public class RollingHoleManager_3 : MonoBehaviour
     /// </summary>
     void OnTriggerStay(Collider other)
     {
-        Vector3 a;
-        a = transform.position;
-        a.y = 1;
-        other.gameObject.transform.position = Vector3.MoveTowards(other.gameObject.transform.position, a, 10 * Time.deltaTime);
+        Vector3 tempPlayerBallPos;
+        tempPlayerBallPos = transform.position;
+        tempPlayerBallPos.y = 1;
+        other.gameObject.transform.position = Vector3.MoveTowards(other.gameObject.transform.position, tempPlayerBallPos, 10 * Time.deltaTime);
     }
     //Create New Temp Position
     public void NewTempPos()

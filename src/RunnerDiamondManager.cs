@@ -52,8 +52,8 @@ public class RunnerDiamondManager : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other){
 		if (other.gameObject.tag == "RunnerPlayer") {
-			GameObject Do = Instantiate(DimondSound, transform.position, transform.rotation);
-			Destroy (Do, 1f);
+			GameObject DiamondSoundObject = Instantiate(DimondSound, transform.position, transform.rotation);
+			Destroy (DiamondSoundObject, 1f);
 			collide = true;
 			// The collider is turned off so the same diamond cannot count twice while it flies
 			// away.

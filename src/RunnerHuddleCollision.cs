@@ -28,8 +28,8 @@ public class RunnerHuddleCollision : MonoBehaviour {
 		if (other.gameObject.tag == "RunnerPlayer" && RGM.GameOver == false) {
 
 			// The effect keeps the prefab's own rotation and is placed at the ball.
-			GameObject A = Instantiate (Particle, other.gameObject.transform.position, Particle.transform.rotation);
-			Destroy (A, 1);
+			GameObject particle = Instantiate (Particle, other.gameObject.transform.position, Particle.transform.rotation);
+			Destroy (particle, 1);
 			other.gameObject.GetComponent<MeshRenderer> ().enabled = false;
 			RSM.SpeedManager = 0;
 			RGM.GameOver = true;

@@ -47,8 +47,8 @@ public class RunnerLifeManager : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider other){
 		if (other.gameObject.tag == "RunnerPlayer") {
-			GameObject He = Instantiate(HeartSound, transform.position, transform.rotation);
-			Destroy (He, 1f);
+			GameObject HeartSoundObject = Instantiate(HeartSound, transform.position, transform.rotation);
+			Destroy (HeartSoundObject, 1f);
 			collide = true;
 			// Turning off the collider stops one heart from being counted more than once.
 			transform.GetComponent<SphereCollider> ().enabled = false;

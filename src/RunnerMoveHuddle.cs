@@ -35,8 +35,8 @@ public class RunnerMoveHuddle : MonoBehaviour {
 	void OnTriggerEnter(Collider other){
 
 		if (other.gameObject.tag == "RunnerPlayer" && RGM.GameOver == false) {
-			GameObject A = Instantiate (Particle, other.gameObject.transform.position, Particle.transform.rotation);
-			Destroy (A, 1);
+			GameObject particle = Instantiate (Particle, other.gameObject.transform.position, Particle.transform.rotation);
+			Destroy (particle, 1);
 			// Only the mesh is hidden, so the ball object and its colliders stay in the scene.
 			other.gameObject.GetComponent<MeshRenderer> ().enabled = false;
 			RSM.SpeedManager = 0;

@@ -91,12 +91,12 @@ public class SelectBallManager : MonoBehaviour
 
         if (ColliderName == "NextButton" && next)
         {
-            Vector3 aa = AllBall_BG.transform.position;
-            aa.y = PlayerPrefs.GetFloat("AllBgPos");
+            Vector3 targetPos = AllBall_BG.transform.position;
+            targetPos.y = PlayerPrefs.GetFloat("AllBgPos");
             // Slides at up to 5 units a second. MoveTowards lands exactly on the target, so the
             // equality check is reached and the slide stops.
-            AllBall_BG.transform.position = Vector3.MoveTowards(AllBall_BG.transform.position, aa, 5f * Time.deltaTime);
-            if (AllBall_BG.transform.position == aa)
+            AllBall_BG.transform.position = Vector3.MoveTowards(AllBall_BG.transform.position, targetPos, 5f * Time.deltaTime);
+            if (AllBall_BG.transform.position == targetPos)
             {
                 next = false;
             }
@@ -104,10 +104,10 @@ public class SelectBallManager : MonoBehaviour
 
         if (ColliderName == "PrevButton" && prev)
         {
-            Vector3 aa = AllBall_BG.transform.position;
-            aa.y = PlayerPrefs.GetFloat("AllBgPos");
-            AllBall_BG.transform.position = Vector3.MoveTowards(AllBall_BG.transform.position, aa, 5f * Time.deltaTime);
-            if (AllBall_BG.transform.position == aa)
+            Vector3 targetPos = AllBall_BG.transform.position;
+            targetPos.y = PlayerPrefs.GetFloat("AllBgPos");
+            AllBall_BG.transform.position = Vector3.MoveTowards(AllBall_BG.transform.position, targetPos, 5f * Time.deltaTime);
+            if (AllBall_BG.transform.position == targetPos)
             {
                 prev = false;
             }

@@ -23,8 +23,8 @@ public class SelectGameModeManager : MonoBehaviour
     public void ROLLING()
     {
         // The click sound object is spawned and left to die on its own after half a second.
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         // Shown before the synchronous load so the panel is on screen while the next scene loads.
         LoadingPanel.SetActive(true);
         SceneManager.LoadScene("RollingSelectLevel");
@@ -34,8 +34,8 @@ public class SelectGameModeManager : MonoBehaviour
     //RUNNER
     public void RUNNER()
     {
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         LoadingPanel.SetActive(true);
         SceneManager.LoadScene("RunnerGamePlay");
 
@@ -46,8 +46,8 @@ public class SelectGameModeManager : MonoBehaviour
     public void MAZE()
     {
         // Same sequence as the other modes; only the scene name differs.
-        GameObject ButtonCLick = Instantiate(ButtonClick, transform.position, transform.rotation);
-        Destroy(ButtonCLick, 0.5f);
+        GameObject ButtonClickObj = Instantiate(ButtonClick, transform.position, transform.rotation);
+        Destroy(ButtonClickObj, 0.5f);
         LoadingPanel.SetActive(true);
         SceneManager.LoadScene("MazeGamePlay");
     }

@@ -109,8 +109,8 @@ public class YellowBallManager : MonoBehaviour
 
             MSBM.playerYellowBallValue++;
 
-            GameObject yValue = Instantiate(YellowBallSound, transform.position, transform.rotation);
-            Destroy(yValue, 1);
+            GameObject YellowBallSoundObject = Instantiate(YellowBallSound, transform.position, transform.rotation);
+            Destroy(YellowBallSoundObject, 1);
         }
 
         if (other.gameObject.tag == "MazeComputer")
@@ -122,8 +122,8 @@ public class YellowBallManager : MonoBehaviour
 
             MSBM.computerYellowBallValue++;
 
-            GameObject yValue = Instantiate(YellowBallSound, transform.position, transform.rotation);
-            Destroy(yValue, 1);
+            GameObject YellowBallSoundObject = Instantiate(YellowBallSound, transform.position, transform.rotation);
+            Destroy(YellowBallSoundObject, 1);
         }
     }
 }
